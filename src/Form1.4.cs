@@ -328,7 +328,7 @@ namespace MaskingTape
                         // LD, LU, RD stretches the turned picture over the whole strip.
                         PicPointMag = new PointF[] { allData.LD, allData.LU, allData.RD };
                     }
-                    g.DrawImage(image, PicPointMag);
+                    DrawImageMm(g, image, PicPointMag);
                 }
                 if (allData.PicRotate == 2)//画像バーチャル回転 180度 -------------------------------------
                 {
@@ -369,7 +369,7 @@ namespace MaskingTape
                         // its top edge running down the strip's right side.
                         PicPointMag = new PointF[] { allData.RU, allData.RD, allData.LU };
                     }
-                    g.DrawImage(image, PicPointMag);
+                    DrawImageMm(g, image, PicPointMag);
                 }
                 if (allData.PicRotate == 3)//画像バーチャル回転 270度 -------------------------------------
                 {
@@ -413,7 +413,7 @@ namespace MaskingTape
                         // its top edge along the bottom, so the picture appears upside down.
                         PicPointMag = new PointF[] { allData.RD, allData.LD, allData.RU };
                     }
-                    g.DrawImage(image, PicPointMag);
+                    DrawImageMm(g, image, PicPointMag);
                 }
             }
             #endregion
@@ -737,8 +737,8 @@ namespace MaskingTape
             workG.PageUnit = GraphicsUnit.Millimeter;
             workG.PageScale = (float)1;
             // The source rectangle allRectF is in millimetres, so only the designed strip is
-            // copied out of the sheet image.
-            workG.DrawImage(drawImage, 0, 0, allRectF, GraphicsUnit.Millimeter);
+            // copied out of the sheet image: workImage is the strip's size and clips the rest.
+            DrawImageMm(workG, drawImage, -allRectF.X, -allRectF.Y);
             FRpictureBox.BackgroundImage = workImage;
             Image tapeImage = (Image)workImage;//テープデータのみを切り取る
             workPictureBox.Image = tapeImage;
@@ -751,7 +751,7 @@ namespace MaskingTape
                 Transform = new Matrix((float)0.254, 0, 0, (float)0.254, 0, 0)
             };//テクスチャパターンをふる
             // Filling tapeRectF with the tile shows the design repeated along the strip.
-            g.FillRectangle(texture, tapeRectF);
+            FillRectangleMm(g, texture, tapeRectF);
             #endregion
             //転写用タッチパネルビットイメージ作成#########################################
             RectangleF toneRect = new RectangleF(0, tapeData.tapeLocationY, 285, tapeData.width);
@@ -785,7 +785,7 @@ namespace MaskingTape
                 if (tapeData.paintSelect == 0
                     && faceCombo.SelectedIndex == 0)
                 {
-                    g.FillRectangle(transTexture, toneRect);
+                    FillRectangleMm(g, transTexture, toneRect);
                 }
             }
             if (tapeData.paintSelect > 0
@@ -806,15 +806,15 @@ namespace MaskingTape
                 transTexture.RotateTransform(overData.pattRotate);
                 if (tapeData.paintSelect == 1)
                 {
-                    g.FillRectangle(transTexture, toneUpper);
+                    FillRectangleMm(g, transTexture, toneUpper);
                 }
                 if (tapeData.paintSelect == 2)
                 {
-                    g.FillRectangle(transTexture, toneUpperThird);
+                    FillRectangleMm(g, transTexture, toneUpperThird);
                 }
                 if (tapeData.paintSelect == 3)
                 {
-                    g.FillRectangle(transTexture, toneUpperThirds);
+                    FillRectangleMm(g, transTexture, toneUpperThirds);
                 }
             }
             if (tapeData.paintSelect > 0
@@ -837,15 +837,15 @@ namespace MaskingTape
                 transTexture.RotateTransform(underData.pattRotate);
                 if (tapeData.paintSelect == 1)
                 {
-                    g.FillRectangle(transTexture, toneUnder);
+                    FillRectangleMm(g, transTexture, toneUnder);
                 }
                 if (tapeData.paintSelect == 2)
                 {
-                    g.FillRectangle(transTexture, toneUnderThird);
+                    FillRectangleMm(g, transTexture, toneUnderThird);
                 }
                 if (tapeData.paintSelect == 3)
                 {
-                    g.FillRectangle(transTexture, toneUnderThirds);
+                    FillRectangleMm(g, transTexture, toneUnderThirds);
                 }
             }
             FRpictureBox.BackgroundImage = workImage;
@@ -862,10 +862,10 @@ namespace MaskingTape
             tapeG.PageScale = (float)1;//拡大率（等倍）設定
             // Copying allRectF in millimetres places only the designed strip, patterns included,
             // at the left of the transfer image.
-            tapeG.DrawImage(drawImage, 0, 0, allRectF, GraphicsUnit.Millimeter);
-            // rotateG has no millimetre page unit, so the same allRectF is used with the transfer
-            // image as the source here.
-            rotateG.DrawImage(transferImage, 0, 0, allRectF, GraphicsUnit.Millimeter);
+            DrawImageMm(tapeG, drawImage, -allRectF.X, -allRectF.Y);
+            // rotateG has no millimetre page unit, so the transfer image is copied pixel for pixel;
+            // drawRImage is the strip's size and keeps allRectF.
+            rotateG.DrawImage(transferImage, 0, 0, transferImage.Width, transferImage.Height);
             workPictureBox.Image = drawRImage;
             tempPictureBox.Image = drawImage;
             // The strip frame is drawn after the images are copied, so it appears only on the
@@ -878,7 +878,7 @@ namespace MaskingTape
             printGraphics.PageScale = (float)1;//拡大率（等倍）設定
             // The print image is the sheet shifted by printX and printY, which are in millimetres
             // under this page unit, on a new bitmap with a transparent background.
-            printGraphics.DrawImage(drawImage, printX, printY);
+            DrawImageMm(printGraphics, drawImage, printX, printY);
             DrawShowBox.Image = printBitmap;
             // The Graphics objects are released only after every copy that uses them is finished.
             printGraphics.Dispose();

@@ -48,6 +48,38 @@ namespace MaskingTape
 
         }
 
+        #region ミリ単位の描画 (GDI+ under Mono)
+        // GDI+ under Mono (libgdiplus) leaves out the millimetre page unit in some calls: it sizes
+        // DrawImage(image, x, y) by the pixel count, takes parallelogram points and brush transforms
+        // in pixels, and answers NotImplemented to a millimetre source rectangle. These helpers give
+        // the same result as the plain calls do on Windows, in calls that both GDI+ take alike.
+
+        /// <summary>Draws an image at its real size with its top-left at x, y (mm).</summary>
+        private static void DrawImageMm(Graphics g, Image image, float x, float y)
+        {
+            g.DrawImage(image, x, y, image.Width * 25.4f / image.HorizontalResolution, image.Height * 25.4f / image.VerticalResolution);
+        }
+
+        /// <summary>Draws an image onto the parallelogram of three points (mm).</summary>
+        private static void DrawImageMm(Graphics g, Image image, PointF[] points)
+        {
+            float kx = g.DpiX / 25.4f, ky = g.DpiY / 25.4f;
+            g.PageUnit = GraphicsUnit.Pixel;
+            g.DrawImage(image, Array.ConvertAll(points, p => new PointF(p.X * kx, p.Y * ky)));
+            g.PageUnit = GraphicsUnit.Millimeter;
+        }
+
+        /// <summary>Fills a rectangle (mm) with a texture brush whose transform is in millimetres.</summary>
+        private static void FillRectangleMm(Graphics g, TextureBrush brush, RectangleF rect)
+        {
+            float kx = g.DpiX / 25.4f, ky = g.DpiY / 25.4f;
+            brush.MultiplyTransform(new System.Drawing.Drawing2D.Matrix(kx, 0, 0, ky, 0, 0), System.Drawing.Drawing2D.MatrixOrder.Append);
+            g.PageUnit = GraphicsUnit.Pixel;
+            g.FillRectangle(brush, rect.X * kx, rect.Y * ky, rect.Width * kx, rect.Height * ky);
+            g.PageUnit = GraphicsUnit.Millimeter;
+        }
+        #endregion
+
         /// <summary>
         /// ratioCheckBox1 and ratioCheckBox2 act as a pair with exactly one checked. Setting the
         /// other box here raises its own CheckedChanged handler.

@@ -807,7 +807,7 @@ namespace MaskingTape
 			Graphics g = Graphics.FromImage(singleBmp);
 			g.PageUnit = GraphicsUnit.Millimeter;
 			g.PageScale = 1;
-			g.DrawImage(tempBmp, 0, 0, this.tapeRect, GraphicsUnit.Millimeter);
+			DrawImageMm(g, tempBmp, -this.tapeRect.X, -this.tapeRect.Y);
 
 			// 200ミリ間に、何本テープ出来るかを決める
 			int y = (int)(200 / (tapeWidth + 2));
@@ -819,7 +819,7 @@ namespace MaskingTape
 				this.tapeData.tapeLocationY = (tapeWidth + 2) * i;
 
 				// テープ描画
-				gg.DrawImage(singleBmp, 0, this.tapeData.tapeLocationY);
+				DrawImageMm(gg, singleBmp, 0, this.tapeData.tapeLocationY);
 			}
 
 			// テーププレビュー
@@ -831,7 +831,7 @@ namespace MaskingTape
 			hh.PageScale = 1;
 			// The finished sheet is drawn at the print offset, so the preview shows the same
 			// placement that printX and printY give.
-			hh.DrawImage(tempBmp, this.printX, this.printY);
+			DrawImageMm(hh, tempBmp, this.printX, this.printY);
 			this.DrawShowBox.Image = printBmp;
 
 			// リソースの解放

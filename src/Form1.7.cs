@@ -43,7 +43,7 @@ namespace MaskingTape
                         tapeData.length = reader.ReadSingle();
                         tapeData.width = reader.ReadSingle();
                         tapeData.designNo = reader.ReadInt32();
-                        tapeData.tapeLocationY = reader.ReadInt32();
+                        tapeData.tapeLocationY = reader.ReadSingle();
 
                         tapeData.paintSelect = reader.ReadInt32();
                         tapeData.lineColorPanel_R = reader.ReadByte();
@@ -695,6 +695,12 @@ namespace MaskingTape
             {
                 return;
             }
+        }
+
+        private void 用紙設定ToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            // pageSetupDialog is prepared in InitializeView with printDocument as its document.
+            pageSetupDialog.ShowDialog();
         }
 
         private void 終了ToolStripMenuItem_Click(object sender, System.EventArgs e)

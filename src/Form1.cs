@@ -747,8 +747,8 @@ namespace MaskingTape
             //ボタンセットによりData面の設定が変更になったことによるvalue値の変更
             if (tapeData.paintSelect == 0)
             {
-                // This assigns a reference, not a copy, so changes made through valueData go
-                // straight into the selected face's data.
+                // FaceData is a struct, so this takes a copy; callers write valueData back into
+                // the selected face when they are done.
                 valueData = allData;
                 faceValue = 0;
                 faceNo = Face.All;
@@ -782,6 +782,99 @@ namespace MaskingTape
             allFaceColorPanel.BackColor = Color.FromArgb(tapeData.allFaceColorPanel_R, tapeData.allFaceColorPanel_G, tapeData.allFaceColorPanel_B);
             halfCheckBox.Checked = tapeData.underPaintEnabled;
             underFaceColorPanel.BackColor = Color.FromArgb(tapeData.underFaceColorPanel_R, tapeData.underFaceColorPanel_G, tapeData.underFaceColorPanel_B);
+        }
+
+        public void ObjectFromAllData()
+        {
+            ObjectFromFaceData(allData, Face.All);
+        }
+
+        public void ObjectFromOverData()
+        {
+            ObjectFromFaceData(overData, Face.Over);
+        }
+
+        public void ObjectFromUnderData()
+        {
+            ObjectFromFaceData(underData, Face.Under);
+            // DrawTape takes the lower face's tile from PattPictureBox.
+            PattPictureBox.BackgroundImage = textureImgBox.Image;
+        }
+
+        //面の記憶データをオブジェクトに反映
+        private void ObjectFromFaceData(FaceData data, Face face)
+        {
+            //塗面模様：面の二色で模様画像を作る(textureImgBox)
+            Color color1 = patternColor1Panel.BackColor;
+            Color color2 = patternColor2Panel.BackColor;
+            Image shownPattern = patternImgBox.Image;
+            patternColor1Panel.BackColor = Color.FromArgb(data.patternColor1Panel_R, data.patternColor1Panel_G, data.patternColor1Panel_B);
+            patternColor2Panel.BackColor = Color.FromArgb(data.patternColor2Panel_R, data.patternColor2Panel_G, data.patternColor2Panel_B);
+            ListViewItem item;
+            if (data.patternNo < 100)
+            {
+                item = patternListBox.Items[data.patternNo];
+            }
+            else if (data.patternNo < 200)
+            {
+                item = patternListBox2.Items[data.patternNo - 100];
+            }
+            else
+            {
+                item = patternListBox3.Items[data.patternNo - 200];
+            }
+            PatternChange(item.ImageIndex);
+
+            // Only the face being edited is shown: the change handlers of the controls below write
+            // their value back into the face chosen by faceNo or faceCombo.
+            if (faceCombo.SelectedIndex != (int)face || faceNo != face)
+            {
+                patternColor1Panel.BackColor = color1;
+                patternColor2Panel.BackColor = color2;
+                patternImgBox.Image = shownPattern;
+                patternImgBox.BackgroundImage = shownPattern;
+                return;
+            }
+            patternCheckBox.Checked = data.patternEnabled;
+            rotateUpDown.Value = (decimal)data.pattRotate * -1;
+            //階調
+            gradetionCheckBox.Checked = data.gradeEnabled;
+            gradetionDirectionComboBox.SelectedIndex = data.gradeDirection;
+            gradetionColor1Panel.BackColor = Color.FromArgb(data.gradeColor1Panel_R, data.gradeColor1Panel_G, data.gradeColor1Panel_B);
+            gradetionColor2Panel.BackColor = Color.FromArgb(data.gradeColor2Panel_R, data.gradeColor2Panel_G, data.gradeColor2Panel_B);
+            GradetionPanelDraw();
+            //絵
+            picDeleteRadioButton.Checked = !data.PicEnabled;
+            if (data.PicRatio)
+            {
+                ratioCheckBox1.Checked = true;
+            }
+            else
+            {
+                ratioCheckBox2.Checked = true;
+            }
+            PicPositionButtonSet(data.PicPosition, face);
+            PicRotateButtonSet(data.PicRotate, face);
+            //刻印文字
+            textBox.Font = data.TStrFont;
+            textBox.ForeColor = Color.FromArgb(data.TStrColorPanel_R, data.TStrColorPanel_G, data.TStrColorPanel_B);
+            strColorPanel.BackColor = textBox.ForeColor;
+            fontNameBox.Text = data.TStrFont.Name;
+            fontSizeBox.Text = data.TStrFont.Size.ToString();
+            FontStyleSet(data.TStrFont.Style);
+            frameCheckBox.Checked = data.TStrFrameEnabled;
+            frameColorPanel.BackColor = Color.FromArgb(data.TStrFrameColorPanel_R, data.TStrFrameColorPanel_G, data.TStrFrameColorPanel_B);
+            shadowCheckBox.Checked = data.TStrShadowEnabled;
+            shadowColorPanel.BackColor = Color.FromArgb(data.TStrShadowColorPanel_R, data.TStrShadowColorPanel_G, data.TStrShadowColorPanel_B);
+            shadowNumeric.Value = (decimal)data.TStrShadowDot;
+            strGradetionCheckBox.Checked = data.TStrGradeEnabled;
+            // This combo's handler redraws the tape, so it is detached while the stored value is shown.
+            strDirectionComboBox.SelectedIndexChanged -= StrDirectionComboBox_SelectedIndexChanged_1;
+            strDirectionComboBox.SelectedIndex = data.TGradeDirection;
+            strDirectionComboBox.SelectedIndexChanged += StrDirectionComboBox_SelectedIndexChanged_1;
+            strGradetionColor1Panel.BackColor = Color.FromArgb(data.TStrGradeColor1Panel_R, data.TStrGradeColor1Panel_G, data.TStrGradeColor1Panel_B);
+            strGradetionColor2Panel.BackColor = Color.FromArgb(data.TStrGradeColor2Panel_R, data.TStrGradeColor2Panel_G, data.TStrGradeColor2Panel_B);
+            StrGradetionPanelDraw();
         }
         #endregion
         #region コントロール定義
