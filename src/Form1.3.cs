@@ -38,6 +38,7 @@ namespace MaskingTape
                         underData.gradeColor1Panel_B = colorDialog.Color.B;
                         break;
                 }
+                this.gradetionColor1Panel.BackColor = colorDialog.Color;
                 GradetionPanelDraw();
             }
         }
@@ -69,6 +70,7 @@ namespace MaskingTape
                         underData.gradeColor2Panel_B = colorDialog.Color.B;
                         break;
                 }
+                this.gradetionColor2Panel.BackColor = colorDialog.Color;
                 GradetionPanelDraw();
             }
         }

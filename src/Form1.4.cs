@@ -22,6 +22,9 @@ namespace MaskingTape
             int faceA = 297;//作業域の高さ(用紙横長の時)
             int faceB = 210;
             int faceDummy = 0;
+            // The size bar belongs to the face being edited; switching the combo below shows the
+            // upper face's size in it, so the edited value is kept first.
+            int barValue = pattSizeBar.Value;
             // Index 2 is switched to 1 for the length of the drawing so the code below works on
             // the index 1 face. faceDummy records this so the last step can switch back to 2.
             if (faceCombo.SelectedIndex == 2)
@@ -130,7 +133,7 @@ namespace MaskingTape
                 // The gradient is painted over the solid fill already drawn in the same rectangle,
                 // so it replaces that colour completely.
                 allBrush = new LinearGradientBrush(allRect, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                g.FillRectangle(allBrush, allRectF);
+                FillRectangleMm(g, allBrush, allRectF);
             }
             // The over and under gradients are independent, so either band of a split strip can be
             // a gradient while the other stays solid.
@@ -163,17 +166,17 @@ namespace MaskingTape
                     // The brush is sized to the band itself, so a gradient runs from edge to edge
                     // of its band and not across the whole strip.
                     allBrush = new LinearGradientBrush(halfOVRectF, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                    g.FillRectangle(allBrush, halfOVRectF);
+                    FillRectangleMm(g, allBrush, halfOVRectF);
                 }
                 if (tapeData.paintSelect == 2)
                 {
                     allBrush = new LinearGradientBrush(thirdOVRectF, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                    g.FillRectangle(allBrush, thirdOVRectF);
+                    FillRectangleMm(g, allBrush, thirdOVRectF);
                 }
                 if (tapeData.paintSelect == 3)
                 {
                     allBrush = new LinearGradientBrush(thirdsOVRectF, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                    g.FillRectangle(allBrush, thirdsOVRectF);
+                    FillRectangleMm(g, allBrush, thirdsOVRectF);
                 }
             }
             if (tapeData.paintSelect > 0
@@ -203,17 +206,17 @@ namespace MaskingTape
                 if (tapeData.paintSelect == 1)
                 {
                     allBrush = new LinearGradientBrush(halfUNRectF, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                    g.FillRectangle(allBrush, halfUNRectF);
+                    FillRectangleMm(g, allBrush, halfUNRectF);
                 }
                 if (tapeData.paintSelect == 2)
                 {
                     allBrush = new LinearGradientBrush(thirdUNRectF, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                    g.FillRectangle(allBrush, thirdUNRectF);
+                    FillRectangleMm(g, allBrush, thirdUNRectF);
                 }
                 if (tapeData.paintSelect == 3)
                 {
                     allBrush = new LinearGradientBrush(thirdsUNRectF, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, lineardirection);
-                    g.FillRectangle(allBrush, thirdsUNRectF);
+                    FillRectangleMm(g, allBrush, thirdsUNRectF);
                 }
             }
             #region 画像の写し込み
@@ -445,7 +448,7 @@ namespace MaskingTape
                     PointF strPosi;
                     // With PageUnit in millimetres, MeasureString returns millimetres, so the size
                     // can be placed directly in strip coordinates.
-                    SizeF s = g.MeasureString(allData.TStr, allData.TStrFont);//タブ内に意図した文字列のサイズを割り出す
+                    SizeF s = MeasureStringMm(g, allData.TStr, allData.TStrFont);//タブ内に意図した文字列のサイズを割り出す
                     StringFormat drawFormat = new StringFormat()
                     {
                         LineAlignment = StringAlignment.Near
@@ -462,7 +465,7 @@ namespace MaskingTape
                     {
                         // The shadow is the same text offset by TStrShadowDot millimetres both
                         // right and down.
-                        g.DrawString(allData.TStr, allData.TStrFont, shadowBrush,
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, shadowBrush,
                             strPosi.X + allData.TStrShadowDot,
                             strPosi.Y + allData.TStrShadowDot, drawFormat);
                     }
@@ -471,14 +474,14 @@ namespace MaskingTape
                         // Eight copies shifted 0.3 mm in each straight and diagonal direction form
                         // an outline about 0.3 mm thick. The fill drawn afterwards covers the
                         // middle.
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                        g.DrawString(allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
                     }
                     if (allData.TStrGradeEnabled)
                     {
@@ -501,13 +504,13 @@ namespace MaskingTape
                                 break;
                         }
                         LinearGradientBrush textBrush = new LinearGradientBrush(strPointMag, strGradeColor1, strGradeColor2, lineardirection);
-                        g.DrawString(allData.TStr, allData.TStrFont, textBrush, strPosi, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, textBrush, strPosi, drawFormat);
                     }
                     else
                     {
                         try
                         {
-                            g.DrawString(allData.TStr, allData.TStrFont, fillBrush, strPosi, drawFormat);
+                            DrawStringMm(g, allData.TStr, allData.TStrFont, fillBrush, strPosi, drawFormat);
                         }
                         catch
                         {
@@ -546,7 +549,7 @@ namespace MaskingTape
                         Brush shadowBrush = new SolidBrush(strShadowColor);
                         Brush frameBrush = new SolidBrush(strFrameColor);
                         PointF strPosi;
-                        SizeF s = g.MeasureString(overData.TStr, overData.TStrFont);//タブ内に意図した文字列のサイズを割り出す
+                        SizeF s = MeasureStringMm(g, overData.TStr, overData.TStrFont);//タブ内に意図した文字列のサイズを割り出す
                         StringFormat drawFormat = new StringFormat()
                         {
                             LineAlignment = StringAlignment.Near
@@ -556,20 +559,20 @@ namespace MaskingTape
 
                         if (overData.TStrShadowEnabled)//影部--黒いタブで見えない。白タブでは良好
                         {
-                            g.DrawString(overData.TStr, overData.TStrFont, shadowBrush,
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, shadowBrush,
                                 strPosi.X + overData.TStrShadowDot,
                                 strPosi.Y + overData.TStrShadowDot, drawFormat);
                         }
                         if (overData.TStrFrameEnabled)//文字枠部
                         {
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            g.DrawString(overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
                         }
                         if (overData.TStrGradeEnabled)
                         {
@@ -590,13 +593,13 @@ namespace MaskingTape
                                     break;
                             }
                             LinearGradientBrush textBrush = new LinearGradientBrush(strPointMag, strGradeColor1, strGradeColor2, lineardirection);
-                            g.DrawString(overData.TStr, overData.TStrFont, textBrush, strPosi, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, textBrush, strPosi, drawFormat);
                         }
                         else
                         {
                             try
                             {
-                                g.DrawString(overData.TStr, overData.TStrFont, fillBrush, strPosi, drawFormat);
+                                DrawStringMm(g, overData.TStr, overData.TStrFont, fillBrush, strPosi, drawFormat);
                             }
                             catch
                             {
@@ -631,7 +634,7 @@ namespace MaskingTape
                         Brush shadowBrush = new SolidBrush(strShadowColor);
                         Brush frameBrush = new SolidBrush(strFrameColor);
                         PointF strPosi;
-                        SizeF s = g.MeasureString(underData.TStr, underData.TStrFont);//タブ内に意図した文字列のサイズを割り出す
+                        SizeF s = MeasureStringMm(g, underData.TStr, underData.TStrFont);//タブ内に意図した文字列のサイズを割り出す
                         StringFormat drawFormat = new StringFormat()
                         {
                             LineAlignment = StringAlignment.Near
@@ -641,20 +644,20 @@ namespace MaskingTape
 
                         if (underData.TStrShadowEnabled)//影部--黒いタブで見えない。白タブでは良好
                         {
-                            g.DrawString(underData.TStr, underData.TStrFont, shadowBrush,
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, shadowBrush,
                                 strPosi.X + underData.TStrShadowDot,
                                 strPosi.Y + underData.TStrShadowDot, drawFormat);
                         }
                         if (underData.TStrFrameEnabled)//文字枠部
                         {
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            g.DrawString(underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
                         }
                         if (underData.TStrGradeEnabled)
                         {
@@ -675,13 +678,13 @@ namespace MaskingTape
                                     break;
                             }
                             LinearGradientBrush textBrush = new LinearGradientBrush(strPointMag, strGradeColor1, strGradeColor2, lineardirection);
-                            g.DrawString(underData.TStr, underData.TStrFont, textBrush, strPosi, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, textBrush, strPosi, drawFormat);
                         }
                         else
                         {
                             try
                             {
-                                g.DrawString(underData.TStr, underData.TStrFont, fillBrush, strPosi, drawFormat);
+                                DrawStringMm(g, underData.TStr, underData.TStrFont, fillBrush, strPosi, drawFormat);
                             }
                             catch
                             {
@@ -708,7 +711,7 @@ namespace MaskingTape
                     }
                     // The pattern size is taken from the trackbar every time, so the slider
                     // overrides any stored value.
-                    allData.pattSize = PattSizeFromTrackBar(pattSizeBar.Value);
+                    allData.pattSize = PattSizeFromTrackBar(barValue);
                     break;
                 case 1:
                     overData = valueData;
@@ -717,7 +720,14 @@ namespace MaskingTape
                     {
                         strDeleteCheckBox.Checked = true;
                     }
-                    overData.pattSize = PattSizeFromTrackBar(pattSizeBar.Value);
+                    if (faceDummy == 2)
+                    {
+                        underData.pattSize = PattSizeFromTrackBar(barValue);
+                    }
+                    else
+                    {
+                        overData.pattSize = PattSizeFromTrackBar(barValue);
+                    }
                     break;
                 case 2:
                     underData = valueData;
@@ -726,7 +736,7 @@ namespace MaskingTape
                     {
                         strDeleteCheckBox.Checked = true;
                     }
-                    underData.pattSize = PattSizeFromTrackBar(pattSizeBar.Value);
+                    underData.pattSize = PattSizeFromTrackBar(barValue);
                     break;
             }
             // The tape image is the strip alone at 100 dpi. For example, a 45×15 mm strip gives

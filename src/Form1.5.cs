@@ -50,9 +50,10 @@ namespace MaskingTape
 
         #region ミリ単位の描画 (GDI+ under Mono)
         // GDI+ under Mono (libgdiplus) leaves out the millimetre page unit in some calls: it sizes
-        // DrawImage(image, x, y) by the pixel count, takes parallelogram points and brush transforms
-        // in pixels, and answers NotImplemented to a millimetre source rectangle. These helpers give
-        // the same result as the plain calls do on Windows, in calls that both GDI+ take alike.
+        // DrawImage(image, x, y) by the pixel count, takes parallelogram points, brush geometry and
+        // text positions in pixels, measures text in pixels, and answers NotImplemented to a
+        // millimetre source rectangle. These helpers take millimetres and draw in pixels, which
+        // gives the result the plain calls give on Windows.
 
         /// <summary>Draws an image at its real size with its top-left at x, y (mm).</summary>
         private static void DrawImageMm(Graphics g, Image image, float x, float y)
@@ -69,14 +70,52 @@ namespace MaskingTape
             g.PageUnit = GraphicsUnit.Millimeter;
         }
 
-        /// <summary>Fills a rectangle (mm) with a texture brush whose transform is in millimetres.</summary>
-        private static void FillRectangleMm(Graphics g, TextureBrush brush, RectangleF rect)
+        /// <summary>Fills a rectangle (mm) with a brush whose geometry is in millimetres.</summary>
+        private static void FillRectangleMm(Graphics g, Brush brush, RectangleF rect)
         {
             float kx = g.DpiX / 25.4f, ky = g.DpiY / 25.4f;
-            brush.MultiplyTransform(new System.Drawing.Drawing2D.Matrix(kx, 0, 0, ky, 0, 0), System.Drawing.Drawing2D.MatrixOrder.Append);
+            BrushToPixels(brush, kx, ky);
             g.PageUnit = GraphicsUnit.Pixel;
             g.FillRectangle(brush, rect.X * kx, rect.Y * ky, rect.Width * kx, rect.Height * ky);
             g.PageUnit = GraphicsUnit.Millimeter;
+        }
+
+        /// <summary>Draws text with its top-left at x, y (mm).</summary>
+        private static void DrawStringMm(Graphics g, string s, Font font, Brush brush, float x, float y, StringFormat format)
+        {
+            float kx = g.DpiX / 25.4f, ky = g.DpiY / 25.4f;
+            BrushToPixels(brush, kx, ky);
+            g.PageUnit = GraphicsUnit.Pixel;
+            g.DrawString(s, font, brush, x * kx, y * ky, format);
+            g.PageUnit = GraphicsUnit.Millimeter;
+        }
+
+        private static void DrawStringMm(Graphics g, string s, Font font, Brush brush, PointF point, StringFormat format)
+        {
+            DrawStringMm(g, s, font, brush, point.X, point.Y, format);
+        }
+
+        /// <summary>The size of text in millimetres.</summary>
+        private static SizeF MeasureStringMm(Graphics g, string s, Font font)
+        {
+            g.PageUnit = GraphicsUnit.Pixel;
+            SizeF size = g.MeasureString(s, font);
+            g.PageUnit = GraphicsUnit.Millimeter;
+            return new SizeF(size.Width * 25.4f / g.DpiX, size.Height * 25.4f / g.DpiY);
+        }
+
+        /// <summary>A texture or gradient brush laid out in millimetres, turned to pixels.</summary>
+        private static void BrushToPixels(Brush brush, float kx, float ky)
+        {
+            var scale = new System.Drawing.Drawing2D.Matrix(kx, 0, 0, ky, 0, 0);
+            if (brush is TextureBrush texture)
+            {
+                texture.MultiplyTransform(scale, System.Drawing.Drawing2D.MatrixOrder.Append);
+            }
+            if (brush is System.Drawing.Drawing2D.LinearGradientBrush gradient)
+            {
+                gradient.MultiplyTransform(scale, System.Drawing.Drawing2D.MatrixOrder.Append);
+            }
         }
         #endregion
 

@@ -17,6 +17,7 @@ namespace MaskingTape
 				case 0: // 表面を選択
 					this.faceNo = Face.All;
 					this.faceValue = this.faceCombo.SelectedIndex;
+					this.TrackBarFromPattSize(this.allData.pattSize); // 大きさバーにこの面の大きさ
 					// When the selected face has text turned off, its stored text is still shown,
 					// but every text styling control is disabled.
 					if (!this.allData.TstrEnabled)
@@ -66,6 +67,7 @@ namespace MaskingTape
 				case 1: // 上面を選択
 					this.faceNo = Face.Over;
 					this.faceValue = this.faceCombo.SelectedIndex;
+					this.TrackBarFromPattSize(this.overData.pattSize); // 大きさバーにこの面の大きさ
 
 					// 上面パターンカラーバックにカラーbtn記憶値をセット
 					this.patternColor1Panel.BackColor = this.allFaceColorPanel.BackColor;
@@ -124,6 +126,7 @@ namespace MaskingTape
 				case 2: // 下面を選択
 					this.faceNo = Face.Under;
 					this.faceValue = this.faceCombo.SelectedIndex;
+					this.TrackBarFromPattSize(this.underData.pattSize); // 大きさバーにこの面の大きさ
 
 					// 下面パターンカラーバックにカラーbtn記憶値をセット
 					this.patternColor1Panel.BackColor = this.underFaceColorPanel.BackColor;

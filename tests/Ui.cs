@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,7 @@ namespace MaskingTape.Tests
     public static class Ui
     {
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
 
         static Ui()
         {
@@ -45,6 +47,7 @@ namespace MaskingTape.Tests
         public static void Answer(Func<Form, bool> answer)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            answers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
@@ -52,12 +55,19 @@ namespace MaskingTape.Tests
                     if (form.Modal && form.Visible && answer(form))
                     {
                         timer.Stop();
-                        timer.Dispose();
+                        answers.Remove(timer);
                         return;
                     }
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Drops the answers that no window asked for.</summary>
+        public static void ForgetAnswers()
+        {
+            answers.ForEach(timer => timer.Stop());
+            answers.Clear();
         }
 
         public static object Private(object owner, string name)
@@ -102,7 +112,8 @@ namespace MaskingTape.Tests
                 if (form.GetType().Name != "DialogForm") return false;
                 ((ComboBox)Private(dialog, "fileNameComboBox")).Text = fileName;
                 ((Button)Private(dialog, "openSaveButton")).PerformClick();
-                return true;
+                // a dialog still setting itself up drops the name: type it again on the next tick
+                return form.DialogResult == DialogResult.OK;
             });
         }
     }
@@ -128,6 +139,9 @@ namespace MaskingTape.Tests
         public void Click(string name)
         {
             object control = Get<object>(name);
+            // as a user does, first bring forward the tab pages that hold the control
+            for (var parent = (control as Control)?.Parent; parent != null; parent = parent.Parent)
+                if (parent is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
             switch (control)
             {
                 case Button button: button.PerformClick(); break;
@@ -166,6 +180,7 @@ namespace MaskingTape.Tests
 
         public void Dispose()
         {
+            Ui.ForgetAnswers();
             Set("dataNoSaved", false);
             Form.Dispose();
             Application.DoEvents();
