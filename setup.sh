@@ -4,7 +4,7 @@
 # Mono's printing throws at start when no printer is installed, so the program needs this.
 set -euo pipefail
 if [ "$(id -u)" -eq 0 ]; then sudo=""; else sudo="sudo"; fi
-pkgs="mono-complete xvfb xauth cups printer-driver-cups-pdf fonts-ipafont-gothic imagemagick gcc"
+pkgs="mono-complete xvfb xauth openbox cups printer-driver-cups-pdf fonts-ipafont-gothic imagemagick gcc"
 if ! dpkg -s $pkgs >/dev/null 2>&1; then
     $sudo apt-get update -qq
     DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y -qq $pkgs >/dev/null

@@ -824,6 +824,8 @@ namespace MaskingTape
 				// テープ描画
 				DrawImageMm(gg, singleBmp, 0, this.tapeData.tapeLocationY);
 			}
+			// 設計中のテープは用紙の先頭(Y = 0)に戻す
+			this.tapeData.tapeLocationY = 0;
 
 			// テーププレビュー
 			Bitmap printBmp = new Bitmap(tempBmp.Width, tempBmp.Height);

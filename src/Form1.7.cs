@@ -296,7 +296,9 @@ namespace MaskingTape
                 }
 
                 // There is one shared text box, so the last enabled face wins. The lower face
-                // overrides the upper face, which overrides the whole face.
+                // overrides the upper face, which overrides the whole face. Its change handler
+                // stores the text into the face chosen in the combo, which is not set yet.
+                textBox.TextChanged -= TextBox_TextChanged;
                 if (allData.TstrEnabled == true)
                 {
                     textBox.Text = allData.TStr;
@@ -311,6 +313,9 @@ namespace MaskingTape
                 {
                     textBox.Text = underData.TStr;
                 }
+                textBox.TextChanged += TextBox_TextChanged;
+                // The split boxes are read below, so they show the loaded split first.
+                ObjectFromTapeData();
 
                 // paintSelect 0 means one colour over the whole tape. Any other value means a
                 // two-tone split, and editing starts on the upper face.

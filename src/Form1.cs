@@ -780,7 +780,11 @@ namespace MaskingTape
             lengthNumeric.Value = (decimal)tapeData.length;
             lineColorPanel.BackColor = Color.FromArgb(tapeData.lineColorPanel_R, tapeData.lineColorPanel_G, tapeData.lineColorPanel_B);
             allFaceColorPanel.BackColor = Color.FromArgb(tapeData.allFaceColorPanel_R, tapeData.allFaceColorPanel_G, tapeData.allFaceColorPanel_B);
-            halfCheckBox.Checked = tapeData.underPaintEnabled;
+            // The split boxes show the stored split (1 half, 2 one third, 3 two thirds); the code
+            // below that reads them would otherwise turn a stored third back into a half.
+            halfCheckBox.Checked = tapeData.underPaintEnabled && tapeData.paintSelect < 2;
+            oneCheckBox.Checked = tapeData.paintSelect == 2;
+            twoCheckBox.Checked = tapeData.paintSelect == 3;
             underFaceColorPanel.BackColor = Color.FromArgb(tapeData.underFaceColorPanel_R, tapeData.underFaceColorPanel_G, tapeData.underFaceColorPanel_B);
         }
 

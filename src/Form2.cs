@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace MaskingTape
@@ -18,9 +19,32 @@ namespace MaskingTape
         private Button okButton;
         private Button cancelButton;
 
+        private PrintController printController;
+
         public Form2()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The preview draws the document through a preview controller, and Mono's preview leaves
+        /// that controller on the document, so Print would draw into the preview again: the
+        /// document's own controller is kept while the form shows and put back when it hides.
+        /// </summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            if (printPreviewControl.Document != null)
+            {
+                if (Visible)
+                {
+                    printController = printPreviewControl.Document.PrintController;
+                }
+                else if (printController != null)
+                {
+                    printPreviewControl.Document.PrintController = printController;
+                }
+            }
+            base.OnVisibleChanged(e);
         }
 
         private void InitializeComponent()

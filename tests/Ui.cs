@@ -109,7 +109,7 @@ namespace MaskingTape.Tests
         {
             Answer(form =>
             {
-                if (form.GetType().Name != "DialogForm") return false;
+                if (!ReferenceEquals(Private(dialog, "form"), form)) return false;
                 ((ComboBox)Private(dialog, "fileNameComboBox")).Text = fileName;
                 ((Button)Private(dialog, "openSaveButton")).PerformClick();
                 // a dialog still setting itself up drops the name: type it again on the next tick
