@@ -745,7 +745,9 @@ namespace MaskingTape
         public void ValueFaceSet()
         {
             //ボタンセットによりData面の設定が変更になったことによるvalue値の変更
-            if (tapeData.paintSelect == 0)
+            // The face follows the combo, as the write-back in DrawTape does: with the mode alone,
+            // a one-colour tape edited on 上面 had the whole face copied into the upper face.
+            if (faceCombo.SelectedIndex == 0)
             {
                 // FaceData is a struct, so this takes a copy; callers write valueData back into
                 // the selected face when they are done.

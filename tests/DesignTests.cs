@@ -188,7 +188,9 @@ namespace MaskingTape.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "mt-pictures");
             Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, "picture-" + w + "x" + h + ".png");
+            // no image file name: Mono's file dialog makes thumbnails of listed images on a thread
+            // that can deadlock with a dialog closed at once
+            string path = Path.Combine(folder, "picture-" + w + "x" + h + ".pic");
             using (var bmp = new Bitmap(w, h))
             using (var g = Graphics.FromImage(bmp))
             {
@@ -393,6 +395,24 @@ namespace MaskingTape.Tests
                     Assert.Equal(0.4f, over.pattSize);
                     Assert.Equal(0.6f, under.pattSize);
                     Assert.Equal(255, under.patternColor2Panel_B);
+                }
+            });
+        }
+    
+        [Fact]
+        public void RedrawingOnTheUpperFaceOfAOneColourTapeKeepsTheFacesApart()
+        {
+            Ui.Run(() =>
+            {
+                using (var app = new App())
+                {
+                    app.Click("strDeleteCheckBox");
+                    app.Get<TextBox>("textBox").Text = "ALL";
+                    app.Get<ComboBox>("faceCombo").SelectedIndex = 1;
+                    app.Click("remakeButton");
+                    Assert.Equal("ALL", app.Get<FaceData>("allData").TStr);
+                    Assert.Equal("", app.Get<FaceData>("overData").TStr);
+                    Assert.Equal(7.5f, app.Get<FaceData>("overData").LD.Y);
                 }
             });
         }

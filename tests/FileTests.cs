@@ -206,9 +206,14 @@ namespace MaskingTape.Tests
         {
             Ui.Run(() =>
             {
-                string path = NewPath(".png");
+                // a folder of its own: Mono's file dialog makes thumbnails of listed images on a
+                // thread that can deadlock with a dialog closed at once
+                string folder = Path.Combine(Path.GetTempPath(), "mt-image-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                string path = Path.Combine(folder, "sheet.png");
                 using (var app = new App())
                 {
+                    app.Get<SaveFileDialog>("picSaveFileDialog").InitialDirectory = folder;
                     Ui.AnswerFileDialog(app.Get<SaveFileDialog>("picSaveFileDialog"), path);
                     app.Click("画像保存ToolStripMenuItem1");
                     using (var saved = new Bitmap(path))
