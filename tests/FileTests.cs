@@ -330,5 +330,28 @@ namespace MaskingTape.Tests
                 }
             });
         }
+    
+        [Fact]
+        public void PageSetupMenuShowsThePageSetupDialog()
+        {
+            Ui.Run(() =>
+            {
+                using (var app = new App())
+                {
+                    var dialog = app.Get<PageSetupDialog>("pageSetupDialog");
+                    bool shown = false;
+                    Ui.Answer(form =>
+                    {
+                        if (!ReferenceEquals(Ui.Private(dialog, "form"), form)) return false;
+                        shown = true;
+                        form.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    app.Click("用紙設定ToolStripMenuItem");
+                    Assert.True(shown);
+                    Assert.Same(app.Get<System.Drawing.Printing.PrintDocument>("printDocument"), dialog.Document);
+                }
+            });
+        }
     }
 }
