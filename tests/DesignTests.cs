@@ -176,17 +176,19 @@ namespace MaskingTape.Tests
             });
         }
 
+        private static readonly string RunFolder = Path.Combine(Path.GetTempPath(), "mt-" + Guid.NewGuid().ToString("N"));
+
         /// <summary>An empty folder for the picture dialog to open in (Mono lists images with thumbnails).</summary>
         private static string EmptyFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "mt-empty");
+            string folder = Path.Combine(RunFolder, "empty");
             Directory.CreateDirectory(folder);
             return folder;
         }
 
         private static string RedBluePicture(int w, int h)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "mt-pictures");
+            string folder = Path.Combine(RunFolder, "pictures");
             Directory.CreateDirectory(folder);
             // no image file name: Mono's file dialog makes thumbnails of listed images on a thread
             // that can deadlock with a dialog closed at once
