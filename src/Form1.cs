@@ -782,8 +782,9 @@ namespace MaskingTape
             lengthNumeric.Value = (decimal)tapeData.length;
             lineColorPanel.BackColor = Color.FromArgb(tapeData.lineColorPanel_R, tapeData.lineColorPanel_G, tapeData.lineColorPanel_B);
             allFaceColorPanel.BackColor = Color.FromArgb(tapeData.allFaceColorPanel_R, tapeData.allFaceColorPanel_G, tapeData.allFaceColorPanel_B);
-            // The split boxes show the stored split (1 half, 2 one third, 3 two thirds); the code
-            // below that reads them would otherwise turn a stored third back into a half.
+            // The split boxes show the stored split (1 half, 2 one third, 3 two thirds): the face
+            // combo handler and OpenData read them back into paintSelect, so a forced 1/2 turned a
+            // chosen or loaded third back into a half.
             halfCheckBox.Checked = tapeData.underPaintEnabled && tapeData.paintSelect < 2;
             oneCheckBox.Checked = tapeData.paintSelect == 2;
             twoCheckBox.Checked = tapeData.paintSelect == 3;
