@@ -318,7 +318,7 @@ namespace MaskingTape.Tests
                     Ui.AnswerMessageBox(DialogResult.Yes, (c, t) => caption = c);
                     Ui.Answer(form =>
                     {
-                        if (!ReferenceEquals(Ui.Private(app.Get<SaveFileDialog>("dataSaveFileDialog"), "form"), form)) return false;
+                        if (!Ui.IsFormOf(app.Get<SaveFileDialog>("dataSaveFileDialog"), form)) return false;
                         saveAsked = true;
                         form.DialogResult = DialogResult.Cancel;
                         return true;
@@ -342,7 +342,7 @@ namespace MaskingTape.Tests
                     bool shown = false;
                     Ui.Answer(form =>
                     {
-                        if (!ReferenceEquals(Ui.Private(dialog, "form"), form)) return false;
+                        if (!Ui.IsFormOf(dialog, form)) return false;
                         shown = true;
                         form.DialogResult = DialogResult.OK;
                         return true;

@@ -70,6 +70,13 @@ namespace MaskingTape.Tests
             answers.Clear();
         }
 
+        /// <summary>Raises a control's event as the mouse does, through its On... method.</summary>
+        public static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+
+        /// <summary>Whether form is the window of the given common dialog.</summary>
+        public static bool IsFormOf(CommonDialog dialog, Form form) => ReferenceEquals(Private(dialog, "form"), form);
+
         public static object Private(object owner, string name)
         {
             for (var type = owner.GetType(); type != null; type = type.BaseType)
@@ -109,7 +116,7 @@ namespace MaskingTape.Tests
         {
             Answer(form =>
             {
-                if (!ReferenceEquals(Private(dialog, "form"), form)) return false;
+                if (!IsFormOf(dialog, form)) return false;
                 ((ComboBox)Private(dialog, "fileNameComboBox")).Text = fileName;
                 ((Button)Private(dialog, "openSaveButton")).PerformClick();
                 // a dialog still setting itself up drops the name: type it again on the next tick
@@ -147,10 +154,7 @@ namespace MaskingTape.Tests
                 case Button button: button.PerformClick(); break;
                 case RadioButton radio: radio.PerformClick(); break;
                 case ToolStripItem item: item.PerformClick(); break;
-                default:
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(control, new object[] { EventArgs.Empty });
-                    break;
+                default: Ui.Raise((Control)control, "OnClick", EventArgs.Empty); break;
             }
             Application.DoEvents();
         }

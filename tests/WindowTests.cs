@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,9 +10,6 @@ namespace MaskingTape.Tests
 {
     public class WindowTests
     {
-        private static void Raise(Control control, string method, EventArgs e) =>
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-
         /// <summary>Lets the shrink timer run out, as when the mouse rests on the sheet.</summary>
         private static void Wait(int milliseconds)
         {
@@ -83,27 +79,27 @@ namespace MaskingTape.Tests
                     app.Click("toolUpButton");
                     Assert.Equal(new Point(x, 26), panel.Location);
                     Assert.Equal(new Size(full.Width, 30), panel.Size);
-                    Raise(panel, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Raise(panel, "OnMouseEnter", EventArgs.Empty);
                     Assert.Equal(full, panel.Size);
 
                     app.Click("toolLeftButton");
                     Assert.Equal(new Point(0, 26), panel.Location);
-                    Raise(sheet, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Raise(sheet, "OnMouseEnter", EventArgs.Empty);
                     Wait(1500);
                     Assert.Equal(new Size(15, full.Height), panel.Size);
-                    Raise(panel, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Raise(panel, "OnMouseEnter", EventArgs.Empty);
                     Assert.Equal(full, panel.Size);
 
                     app.Click("toolRightButton");
                     Assert.Equal(new Point(app.Form.Width - 25 - full.Width, 26), panel.Location);
-                    Raise(sheet, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Raise(sheet, "OnMouseEnter", EventArgs.Empty);
                     Wait(1500);
                     Assert.Equal(new Size(15, full.Height), panel.Size);
                     Assert.Equal(new Point(app.Form.Width - 25 - 15, 26), panel.Location);
 
-                    Raise(panel, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Raise(panel, "OnMouseEnter", EventArgs.Empty);
                     app.Click("rockButton");
-                    Raise(sheet, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Raise(sheet, "OnMouseEnter", EventArgs.Empty);
                     Wait(1500);
                     Assert.Equal(full, panel.Size);
                     Assert.Equal(26, panel.Location.Y);
@@ -119,7 +115,7 @@ namespace MaskingTape.Tests
                 using (var app = new App())
                 {
                     var label = app.Get<Label>("moveLabel");
-                    Raise(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Raise(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     Assert.True(app.Get<Panel>("toolPanel").Visible);
                 }
             });
