@@ -647,7 +647,6 @@ namespace MaskingTape
 				// パターンはfalse確定
 				this.patternCheckBox.Checked = false;
                 
-				b.Dispose();
 			}
 
 			/////////////////////////////////////////////////////////////////////
@@ -673,7 +672,6 @@ namespace MaskingTape
 					this.picGradeColor2Button.Enabled = true;
 				}
 
-				a.Dispose();
 			}
 
 			/////////////////////////////////////////////////////////////////////
@@ -704,7 +702,6 @@ namespace MaskingTape
 				// パターンはfalse確定
 				this.patternCheckBox.Checked = false;
 
-				b.Dispose();
 			}
 
 			/////////////////////////////////////////////////////////////////////
@@ -758,7 +755,6 @@ namespace MaskingTape
 				// パターンはfalse確定
 				this.patternCheckBox.Checked = false;
 
-				b.Dispose();
 			}
 
 			/////////////////////////////////////////////////////////////////////
@@ -782,7 +778,6 @@ namespace MaskingTape
 					this.picGradeColor2Button.Enabled = true;
 				}
 
-				d.Dispose();
 			}
 
 		}

@@ -286,7 +286,6 @@ namespace MaskingTape
                     {
                         Bitmap bitmap = new Bitmap(allData.PicFileName);
                         FRpictureBox.Image = bitmap;
-                        bitmap.Dispose();
                     }
                     catch (Exception)
                     {

@@ -23,7 +23,7 @@ namespace MaskingTape.Tests
             return false;
         }
 
-        private static bool Reddish(Color c) => c.R > 180 && c.G < 80 && c.B < 80;
+        internal static bool Reddish(Color c) => c.R > 180 && c.G < 80 && c.B < 80;
 
         [Fact]
         public void WidthAndLengthRedrawTheStripAtTheNewSize()
@@ -176,17 +176,40 @@ namespace MaskingTape.Tests
             });
         }
 
+        [Fact]
+        public void PictureTabPaintsAfterTheGradientIsTickedAndUnticked()
+        {
+            Ui.Run(() =>
+            {
+                using (var app = new App())
+                {
+                    var box = app.Get<PictureBox>("pictureImgBox");
+                    using (var shot = new Bitmap(box.Width, box.Height))
+                    {
+                        app.PickColor("picGradeColor1Button", Color.Red);
+                        app.Click("gradetionCheckBox");
+                        app.Get<TabControl>("tabControl").SelectedTab = app.Get<TabPage>("picTabPage");
+                        box.DrawToBitmap(shot, new Rectangle(Point.Empty, box.Size));
+                        Assert.True(Reddish(shot.GetPixel(3, box.Height / 2)));
+                        app.Click("gradetionCheckBox");
+                        app.Get<TabControl>("tabControl").SelectedTab = app.Get<TabPage>("picTabPage");
+                        box.DrawToBitmap(shot, new Rectangle(Point.Empty, box.Size));
+                    }
+                }
+            });
+        }
+
         private static readonly string RunFolder = Path.Combine(Path.GetTempPath(), "mt-" + Guid.NewGuid().ToString("N"));
 
         /// <summary>An empty folder for the picture dialog to open in (Mono lists images with thumbnails).</summary>
-        private static string EmptyFolder()
+        internal static string EmptyFolder()
         {
             string folder = Path.Combine(RunFolder, "empty");
             Directory.CreateDirectory(folder);
             return folder;
         }
 
-        private static string RedBluePicture(int w, int h)
+        internal static string RedBluePicture(int w, int h)
         {
             string folder = Path.Combine(RunFolder, "pictures");
             Directory.CreateDirectory(folder);

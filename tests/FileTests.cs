@@ -161,6 +161,30 @@ namespace MaskingTape.Tests
         }
 
         [Fact]
+        public void SavedDesignWithAPictureOpensAfterNewWithThePictureOnTheSheet()
+        {
+            Ui.Run(() =>
+            {
+                string path = NewPath(".mtp");
+                using (var app = new App())
+                {
+                    var dialog = app.Get<OpenFileDialog>("picOpenFileDialog");
+                    dialog.InitialDirectory = DesignTests.EmptyFolder();
+                    app.Click("picDeleteRadioButton");
+                    Ui.AnswerFileDialog(dialog, DesignTests.RedBluePicture(300, 100));
+                    app.Click("pictureLoadButton");
+                    Save(app, path);
+                    app.Click("新規ToolStripMenuItem");
+                    Assert.False(DesignTests.Reddish(app.Sheet(5, 7)));
+                    Ui.AnswerMessageBox(DialogResult.No);
+                    Open(app, path);
+                    Assert.True(DesignTests.Reddish(app.Sheet(5, 7)));
+                    Assert.True(app.Get<FaceData>("allData").PicEnabled);
+                }
+            });
+        }
+
+        [Fact]
         public void FileThatIsNotATapeFileShowsTheCompatibilityWarning()
         {
             Ui.Run(() =>
