@@ -250,8 +250,8 @@ namespace MaskingTape
             }
             #region プライマリ・パネルを右上に
 
-            // Right-docked mode: the panel expands at the right edge, 25 px in from the form width
-            // and 26 px down, below the menu bar.
+            // Right-docked mode: the panel expands at the right edge, its full width ending 25 px
+            // in from the form width, and 26 px down, below the menu bar.
             if (toolRightButton.BackColor == Color.DimGray)
             {
                 //フルスクリーンでずれる為調整
@@ -259,11 +259,11 @@ namespace MaskingTape
                 {
                     // Both branches set the same position, so the window state currently makes no
                     // difference.
-                    toolPanel.Location = new Point( ActiveForm.Width - 25 - toolPanel.Width, 26);
+                    toolPanel.Location = new Point( this.Width - 25 - toolPanel_W, 26);
                 }
                 else
                 {
-                    toolPanel.Location = new Point( ActiveForm.Width - 25 - toolPanel.Width, 26);
+                    toolPanel.Location = new Point( this.Width - 25 - toolPanel_W, 26);
                 }
 
                 // The collapsed right-docked size is a 15 px strip at full height, applied later
@@ -345,7 +345,7 @@ namespace MaskingTape
                 
                 // Right-docked mode must be repositioned after shrinking, because its X depends on
                 // the new width.
-                toolPanel.Location = new Point( ActiveForm.Width - 25 - toolPanel.Width, 26 );
+                toolPanel.Location = new Point( this.Width - 25 - toolPanel.Width, 26 );
             }
         }
 

@@ -96,6 +96,17 @@ namespace MaskingTape.Tests
                     Wait(1500);
                     Assert.Equal(new Size(15, full.Height), panel.Size);
                     Assert.Equal(new Point(app.Form.Width - 25 - 15, 26), panel.Location);
+                    // with another window active the panel keeps to this window's right edge, and opens
+                    // at its full width inside it
+                    using (var other = new Form { Width = 300, Height = 200 })
+                    {
+                        other.Show();
+                        other.Activate();
+                        Wait(1500);
+                        Assert.Equal(new Point(app.Form.Width - 25 - 15, 26), panel.Location);
+                        Ui.Raise(panel, "OnMouseEnter", EventArgs.Empty);
+                        Assert.Equal(new Point(app.Form.Width - 25 - full.Width, 26), panel.Location);
+                    }
 
                     Ui.Raise(panel, "OnMouseEnter", EventArgs.Empty);
                     app.Click("rockButton");
