@@ -19,7 +19,7 @@ namespace MaskingTape
             // The sheet is A4 in millimetres: 297 is the long side and 210 the short side. The
             // strips run along the 297 side, less 12 mm, giving the 285 mm strip length used
             // below.
-            int faceA = 297;//作業域の高さ(用紙横長の時)
+            int faceA = 297;//作業域の幅(用紙横長の時)
             int faceB = 210;
             int faceDummy = 0;
             // The size bar belongs to the face being edited; switching the combo below shows the
@@ -46,10 +46,10 @@ namespace MaskingTape
             Graphics g = CreateGraphics();//アプリのGraphics情報を使用
             g.PageUnit = GraphicsUnit.Millimeter;//作業域は「ミリメータ」で設定
             g.PageScale = (float)1;//拡大率（等倍）設定
-            // The display box is the short side plus a 20 mm margin, turned from millimetres into
-            // screen pixels. For example, (210 + 20) * 96 / 25.4 gives 869 px at 96 dpi.
-            DrawShowBox.Width = (int)((((float)faceB + 20f) * g.DpiX) / (float)25.4);
-            DrawShowBox.Height = (int)((((float)faceA + 20f) * g.DpiY) / (float)25.4);
+            // The display box is the landscape sheet plus a 20 mm margin, turned from millimetres
+            // into screen pixels. For example, (297 + 20) * 96 / 25.4 gives 1198 px at 96 dpi.
+            DrawShowBox.Width = (int)((((float)faceA + 20f) * g.DpiX) / (float)25.4);
+            DrawShowBox.Height = (int)((((float)faceB + 20f) * g.DpiY) / (float)25.4);
             GridDraw();
             // The bitmap takes the screen Graphics for its format and is then fixed at 100 dpi. At
             // that resolution one millimetre is 100 / 25.4, about 3.94 px, in every image built

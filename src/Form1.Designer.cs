@@ -1169,7 +1169,7 @@ namespace MaskingTape
             //
             this.DrawShowBox.Name = "DrawShowBox";
             this.DrawShowBox.Location = new System.Drawing.Point(0, 0);
-            this.DrawShowBox.Size = new System.Drawing.Size(869, 1198);
+            this.DrawShowBox.Size = new System.Drawing.Size(1198, 869);
             this.DrawShowBox.MouseEnter += new System.EventHandler(this.DrawShowBox_MouseEnter);
             //
             // printDialog

@@ -366,6 +366,8 @@ namespace MaskingTape.Tests
                         Same(AllColor, app.Sheet(10, 17 * j + 3));
                         Same(UnderColor, app.Sheet(10, 17 * j + 12));
                         Same(UnderColor, app.Sheet(150, 17 * j + 12));
+                        // the strips run the sheet's long side, 285 mm
+                        Same(UnderColor, app.Sheet(284, 17 * j + 12));
                     }
                 }
             });
