@@ -203,9 +203,9 @@ namespace MaskingTape
                             {
                                 tapeData.length = tapeData.width * ((float)FRpictureBox.Image.Height / (float)FRpictureBox.Image.Width);
                             }
-                            // Setting NumericUpDown.Value throws ArgumentOutOfRangeException if
-                            // the computed length falls outside the control's Minimum..Maximum, so
-                            // a very wide or tall picture can fail here.
+                            // The length is kept within the control's Minimum..Maximum, where
+                            // setting Value would throw for a very wide or tall picture.
+                            tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
                             lengthNumeric.Value = (decimal)tapeData.length;
                         }
                         // These run in this order so the picture and length stored in allData are

@@ -264,6 +264,12 @@ namespace MaskingTape.Tests
                     Ui.AnswerFileDialog(dialog, RedBluePicture(300, 100));
                     app.Click("pictureLoadButton");
                     Assert.Equal(45m, app.Get<NumericUpDown>("lengthNumeric").Value);
+                    // a picture too wide for the longest strip gives the longest strip
+                    Ui.AnswerFileDialog(dialog, RedBluePicture(3000, 100));
+                    app.Click("pictureLoadButton");
+                    Assert.Equal(285m, app.Get<NumericUpDown>("lengthNumeric").Value);
+                    Assert.Equal(285f, app.Get<TapeData>("tapeData").length);
+                    Assert.True(Reddish(app.Sheet(5, 7)));
 
                     app.Click("picDeleteRadioButton");
                     app.Click("remakeButton");
