@@ -638,8 +638,8 @@ namespace MaskingTape
                         bitmap.Save("tape.bmp");
                     }
 
-                    // Saving an image also clears the unsaved flag and shows the image file name.
-                    dataNoSaved = false;
+                    // The image file name is shown; the design itself stays unsaved until it is
+                    // saved as tape data.
                     labelTextBox.Visible = true;
                     fileNameTextBox.Text = Path.GetFileName(picSaveFileDialog.FileName);
                 }

@@ -237,6 +237,7 @@ namespace MaskingTape.Tests
                 string path = Path.Combine(folder, "sheet.png");
                 using (var app = new App())
                 {
+                    app.Click("remakeButton");
                     app.Get<SaveFileDialog>("picSaveFileDialog").InitialDirectory = folder;
                     Ui.AnswerFileDialog(app.Get<SaveFileDialog>("picSaveFileDialog"), path);
                     app.Click("画像保存ToolStripMenuItem1");
@@ -245,6 +246,11 @@ namespace MaskingTape.Tests
                         Assert.Equal(app.Get<PictureBox>("DrawShowBox").Image.Size, saved.Size);
                         Assert.Equal(Color.FromArgb(185, 220, 225).ToArgb(), saved.GetPixel(59, 47).ToArgb());
                     }
+                    // the image is not the design: closing still asks to save it
+                    string caption = null;
+                    Ui.AnswerMessageBox(DialogResult.Yes, (c, t) => caption = c);
+                    app.Form.Close();
+                    Assert.Equal("マステ保存警告", caption);
                 }
             });
         }
