@@ -601,8 +601,8 @@ namespace MaskingTape
             }
             else
             {
-                // In two-tone mode the combo is set to index 2, while faceNo is set to Face.Over.
-                faceCombo.SelectedIndex = 2;
+                // In two-tone mode the upper face is the one shown and edited, as in OpenData.
+                faceCombo.SelectedIndex = 1;
                 faceNo = Face.Over;
                 twotoneRadioButton.Checked = true;
             }
