@@ -303,6 +303,7 @@ namespace MaskingTape
             OUpictureBox.BackgroundImage = InitImg; //イメージ初期化
 
             //絵画像
+            drG.Dispose();
             InitImg = new Bitmap(96,96);
             drG = Graphics.FromImage(InitImg);
             drG.Clear(Color.Transparent);
@@ -311,10 +312,7 @@ namespace MaskingTape
             fileNameTextBox.Text = "";
             labelTextBox.Visible = false;
 
-            // The Graphics from the first bitmap is never disposed, because drG is reassigned
-            // before Dispose is called. Only the second bitmap is disposed here, after it has been
-            // handed to pictureImgBox.
-            InitImg.Dispose();
+            // Both bitmaps stay with the boxes they were handed to.
 
             workPictureBox.Width = 200;
             workPictureBox.Height = 75;
