@@ -59,6 +59,7 @@ namespace MaskingTape
             DrawShowBox.Image = drawImage;
             // From here on, all drawing goes into the bitmap, not the window. The screen Graphics
             // above is only used for its DPI.
+            g.Dispose();
             g = Graphics.FromImage(DrawShowBox.Image);//Graphicsオブジェクトはこちら
             g.PageUnit = GraphicsUnit.Millimeter;//作業域は「ミリメータ」で設定
             g.PageScale = (float)1;//拡大率（等倍）設定

@@ -633,6 +633,7 @@ namespace MaskingTape
                     // For a 90 degree turn the new bitmap swaps height and width, so a non-square
                     // source still fits without being cropped.
                     trsImg = new Bitmap(trsImg.Height, trsImg.Width); 				// 上下が左右に入れ替わった画像
+                    g.Dispose();
                     g = Graphics.FromImage(trsImg);
                     // DrawImage with three points maps the source's top-left, top-right and
                     // bottom-left corners. Putting top-left at the bottom-left and top-right at
