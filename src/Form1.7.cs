@@ -202,6 +202,11 @@ namespace MaskingTape
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
                                 }
 
+                                if (flag == true && flag3 == true && flag4 == true)
+                                {
+                                    valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
+                                }
+
                                 if (flag == true && flag2 == true && flag3 == true && flag4 == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
