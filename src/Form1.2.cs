@@ -191,7 +191,7 @@ namespace MaskingTape
                     // test runs after the 5 test so it wins at multiples of 10.
                     if (i % 5 == 0)
                     {
-                        // A new Pen is created per line and never disposed.
+                        // A new Pen is created per line and disposed once the line is drawn.
                         ruler = new Pen(Color.LightSkyBlue, 0.1F);
                     }
                     else
@@ -201,6 +201,7 @@ namespace MaskingTape
 
                     if (i % 10 == 0)
                     {
+                        ruler.Dispose();
                         ruler = new Pen(Color.LightPink, 0.1F);
                     }
 
@@ -208,6 +209,7 @@ namespace MaskingTape
                     // The horizontal line uses gridImg.Width (pixels) as its end in millimetre
                     // units, which overshoots the image and is clipped.
                     graGrid.DrawLine(ruler, 0, ycount, gridImg.Width, ycount);
+                    ruler.Dispose();
                     ycount++;
                 }
             }
@@ -226,10 +228,16 @@ namespace MaskingTape
             graGrid.DrawRectangles(orgPen, new RectangleF[] { printDocument.DefaultPageSettings.PrintableArea });
 
             // The grid is shown as the background image so the tape drawing can use the
-            // foreground.
+            // foreground. The grid it replaces is shown nowhere else.
+            Image oldGrid = DrawShowBox.BackgroundImage;
             DrawShowBox.BackgroundImage = gridImg;
+            oldGrid?.Dispose();
 
             graGrid.Dispose();
+            grayPen.Dispose();
+            grayDash.Dispose();
+            orgPen.Dispose();
+            bkBrush.Dispose();
         }
         #endregion
 
