@@ -60,6 +60,7 @@ namespace MaskingTape
             textureImgBox.Image = dstimg;
             patternImgBox.Image = dstimg;
             patternImgBox.BackgroundImage = dstimg;
+            srcimg.Dispose();
         }
         /// <summary>
         /// タグ面で振り分けたデータをオブジェクトに反映
@@ -116,10 +117,10 @@ namespace MaskingTape
             LinearGradientBrush sampLinBrs = new LinearGradientBrush(sampRect, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, LinearGradientMode.Horizontal);
             graGradation.FillRectangle(sampLinBrs, sampRect);
 
-            // The brush and the previous Image are not disposed here; only the Graphics is
-            // released.
+            // The previous Image is not disposed here; the brush and the Graphics are released.
             gradetionpictureBox.Image = sampImg;//gradetion ピクチャー
             graGradation.Dispose();
+            sampLinBrs.Dispose();
         }
 
         /// <summary>
@@ -139,6 +140,7 @@ namespace MaskingTape
 
             strGradetionPictureBox.Image = sampImg;//gradetion ピクチャー
             graStrGradation.Dispose();
+            sampLinBrs.Dispose();
         }
 
         /// <summary>

@@ -169,6 +169,7 @@ namespace MaskingTape
                             picGraph.FillRectangle(pictureImgGradeBrush, rect);
                             pictureImgBox.BackgroundImage = p;
                             picGraph.Dispose();
+                            pictureImgGradeBrush.Dispose();
                         }
                         // Zoom keeps the picture's proportions inside the box, while StretchImage
                         // fills the box and may distort it.

@@ -640,6 +640,8 @@ namespace MaskingTape
 				Brush gradeBrush = new LinearGradientBrush(rect, this.gradetionColor1Panel.BackColor, this.gradetionColor2Panel.BackColor, mode);
 				Graphics g = Graphics.FromImage(b);
 				g.FillRectangle(gradeBrush, rect);
+				g.Dispose();
+				gradeBrush.Dispose();
 
 				// グラデーションの表示画面に表示 
 				this.pictureImgBox.BackgroundImage = b;
@@ -695,6 +697,8 @@ namespace MaskingTape
 				Brush gradeBrush = new LinearGradientBrush(rect, this.gradetionColor1Panel.BackColor, this.gradetionColor2Panel.BackColor, mode);
 				Graphics g = Graphics.FromImage(b);
 				g.FillRectangle(gradeBrush, rect);
+				g.Dispose();
+				gradeBrush.Dispose();
 
 				// グラデーションの表示画面に表示 
 				this.pictureImgBox.BackgroundImage = b;
@@ -748,6 +752,8 @@ namespace MaskingTape
 				Brush gradeBrush = new LinearGradientBrush(rect, this.gradetionColor1Panel.BackColor, this.gradetionColor2Panel.BackColor, mode);
 				Graphics g = Graphics.FromImage(b);
 				g.FillRectangle(gradeBrush, rect);
+				g.Dispose();
+				gradeBrush.Dispose();
 
 				// グラデーションの表示画面に表示 
 				this.pictureImgBox.BackgroundImage = b;
@@ -838,6 +844,8 @@ namespace MaskingTape
 			hh.Dispose();
 			g.Dispose();
 			gg.Dispose();
+			singleBmp.Dispose();
+			tempBmp.Dispose();
 		}
 
 		public void SaveData()
