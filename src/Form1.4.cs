@@ -380,19 +380,17 @@ namespace MaskingTape
                 }
                 if (allData.PicRotate == 3)//画像バーチャル回転 270度 -------------------------------------
                 {
-                    // In this branch the fit rectangle comes from the length as it stands before
-                    // the auto-length update below.
-                    RectangleF pageRect = new RectangleF(0, 0, tapeData.length, tapeData.width);
-                    SizeF s = new SizeF(picW / image.HorizontalResolution, picH / image.VerticalResolution);
-                    float scale = Math.Min(pageRect.Width / s.Width, pageRect.Height / s.Height);
-                    s.Width *= scale;
-                    s.Height *= scale;
                     if (autoCheckBox.Checked)
                     {
                         tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Width) / (FRpictureBox.Image.Height));
                         tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
+                    RectangleF pageRect = new RectangleF(0, 0, tapeData.length, tapeData.width);
+                    SizeF s = new SizeF(picW / image.HorizontalResolution, picH / image.VerticalResolution);
+                    float scale = Math.Min(pageRect.Width / s.Width, pageRect.Height / s.Height);
+                    s.Width *= scale;
+                    s.Height *= scale;
 
                     if (allData.PicRatio)//アクティブの場合
                     {
