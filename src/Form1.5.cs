@@ -456,6 +456,7 @@ namespace MaskingTape
                 }
             }
 
+            DivergeOfFaceDataSet();
         }
 
         //シャドー色
