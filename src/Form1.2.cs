@@ -691,6 +691,12 @@ namespace MaskingTape
             WorkPicSizeSet();
         }
 
+        /// <summary>自動のテープ長を長さ欄の範囲(Minimum..Maximum)に収める</summary>
+        private float LengthInRange(float length)
+        {
+            return Math.Min(Math.Max(length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
+        }
+
         /// <summary>テープ枠線色設定</summary>
         private void LineColorSetButton_Click(object sender, EventArgs e)
         {

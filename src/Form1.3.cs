@@ -206,7 +206,7 @@ namespace MaskingTape
                             }
                             // The length is kept within the control's Minimum..Maximum, where
                             // setting Value would throw for a very wide or tall picture.
-                            tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
+                            tapeData.length = LengthInRange(tapeData.length);
                             lengthNumeric.Value = (decimal)tapeData.length;
                         }
                         // These run in this order so the picture and length stored in allData are

@@ -246,7 +246,7 @@ namespace MaskingTape
                         // example, a 15 mm width with a 300×100 picture gives 15 * 300 / 100 = 45
                         // mm.
                         tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Width) / (FRpictureBox.Image.Height));
-                        tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
+                        tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
                     RectangleF pageRect = new RectangleF(0, 0, tapeData.length, tapeData.width);
@@ -295,7 +295,7 @@ namespace MaskingTape
                         // With a quarter turn, the picture's height runs along the strip, so
                         // height over width sets the length.
                         tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Height) / (FRpictureBox.Image.Width));
-                        tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
+                        tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
                     RectangleF pageRect = new RectangleF(0, 0, tapeData.length, tapeData.width);
@@ -341,7 +341,7 @@ namespace MaskingTape
                     if (autoCheckBox.Checked)
                     {
                         tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Height) / (FRpictureBox.Image.Width));
-                        tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
+                        tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
                     RectangleF pageRect = new RectangleF(0, 0, tapeData.length, tapeData.width);
@@ -383,7 +383,7 @@ namespace MaskingTape
                     if (autoCheckBox.Checked)
                     {
                         tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Width) / (FRpictureBox.Image.Height));
-                        tapeData.length = Math.Min(Math.Max(tapeData.length, (float)lengthNumeric.Minimum), (float)lengthNumeric.Maximum);
+                        tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
                     RectangleF pageRect = new RectangleF(0, 0, tapeData.length, tapeData.width);
