@@ -126,6 +126,9 @@ namespace MaskingTape.Tests
                     // the sheet shows the reopened design: lower face gradient from yellow
                     Color lower = app.Sheet(1, 7);
                     Assert.True(lower.R > 200 && lower.G > 200 && lower.B < 80, lower.ToString());
+                    // text typed now goes to the upper face, the one being edited
+                    app.Get<TextBox>("textBox").Text = "EDITED";
+                    Assert.Equal("EDITED", app.Get<FaceData>("overData").TStr);
                 }
             });
         }
