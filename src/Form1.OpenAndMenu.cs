@@ -95,10 +95,10 @@ namespace MaskingTape
                             // because the font can only be built after all of them are read.
                             string family = reader.ReadString();
                             float size = reader.ReadSingle();
-                            bool flag = reader.ReadBoolean();
-                            bool flag2 = reader.ReadBoolean();
-                            bool flag3 = reader.ReadBoolean();
-                            bool flag4 = reader.ReadBoolean();
+                            bool bold = reader.ReadBoolean();
+                            bool italic = reader.ReadBoolean();
+                            bool strikeout = reader.ReadBoolean();
+                            bool underline = reader.ReadBoolean();
                             // The text string comes after the four style flags in the file, so it
                             // has to be read here, before the colour bytes.
                             valueData.TStr = reader.ReadString();
@@ -137,77 +137,77 @@ namespace MaskingTape
                                 // last decides the style. For example, with Bold and Italic set,
                                 // the Bold|Italic font from the pair check replaces the
                                 // single-style fonts.
-                                if (flag == true)
+                                if (bold == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold);
                                 }
 
-                                if (flag2 == true)
+                                if (italic == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Italic);
                                 }
 
-                                if (flag3 == true)
+                                if (strikeout == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag4 == true)
+                                if (underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Underline);
                                 }
 
-                                if (flag == true && flag2 == true)
+                                if (bold == true && italic == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic);
                                 }
 
-                                if (flag == true && flag3 == true)
+                                if (bold == true && strikeout == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag == true && flag4 == true)
+                                if (bold == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
                                 }
 
-                                if (flag2 == true && flag3 == true)
+                                if (italic == true && strikeout == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag2 == true && flag4 == true)
+                                if (italic == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline);
                                 }
 
-                                if (flag3 == true && flag4 == true)
+                                if (strikeout == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag == true && flag2 == true && flag3 == true)
+                                if (bold == true && italic == true && strikeout == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag == true && flag2 == true && flag4 == true)
+                                if (bold == true && italic == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline);
                                 }
 
-                                if (flag2 == true && flag3 == true && flag4 == true)
+                                if (italic == true && strikeout == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag == true && flag3 == true && flag4 == true)
+                                if (bold == true && strikeout == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
                                 }
 
-                                if (flag == true && flag2 == true && flag3 == true && flag4 == true)
+                                if (bold == true && italic == true && strikeout == true && underline == true)
                                 {
                                     valueData.TStrFont = new System.Drawing.Font(family, size, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Strikeout);
                                 }
@@ -783,67 +783,67 @@ namespace MaskingTape
         /// </summary>
         public int TrackBarFromPattSize(float pattSize)
         {
-            int num = 0;
+            int barValue = 0;
             // The float cases only match exact values, such as those produced by
             // PattSizeFromTrackBar. Any other size falls through to step 0.
             switch (pattSize)
             {
                 case 0.4f:
-                    num = 0;
+                    barValue = 0;
                     break;
 
                 case 0.5f:
-                    num = 1;
+                    barValue = 1;
                     break;
 
                 case 0.6f:
-                    num = 2;
+                    barValue = 2;
                     break;
 
                 case 0.7f:
-                    num = 3;
+                    barValue = 3;
                     break;
 
                 case 0.8f:
-                    num = 4;
+                    barValue = 4;
                     break;
 
                 case 0.9f:
-                    num = 5;
+                    barValue = 5;
                     break;
 
                 case 1f:
-                    num = 6;
+                    barValue = 6;
                     break;
 
                 case 1.1f:
-                    num = 7;
+                    barValue = 7;
                     break;
 
                 case 1.2f:
-                    num = 8;
+                    barValue = 8;
                     break;
 
                 case 1.3f:
-                    num = 9;
+                    barValue = 9;
                     break;
 
                 case 1.4f:
-                    num = 10;
+                    barValue = 10;
                     break;
 
                 case 1.5f:
-                    num = 11;
+                    barValue = 11;
                     break;
 
                 case 1.6f:
-                    num = 12;
+                    barValue = 12;
                     break;
             }
             // This method also moves the track bar itself, not only the returned value.
-            pattSizeBar.Value = num;
+            pattSizeBar.Value = barValue;
 
-            return num;
+            return barValue;
         }
 
         /// <summary>
@@ -851,63 +851,63 @@ namespace MaskingTape
         /// </summary>
         public float PattSizeFromTrackBar(int barValue)
         {
-            float num = 0.4f;
+            float pattSize = 0.4f;
 
             switch (barValue)
             {
                 case 0:
-                    num = 0.4f;
+                    pattSize = 0.4f;
                     break;
 
                 case 1:
-                    num = 0.5f;
+                    pattSize = 0.5f;
                     break;
 
                 case 2:
-                    num = 0.6f;
+                    pattSize = 0.6f;
                     break;
 
                 case 3:
-                    num = 0.7f;
+                    pattSize = 0.7f;
                     break;
 
                 case 4:
-                    num = 0.8f;
+                    pattSize = 0.8f;
                     break;
 
                 case 5:
-                    num = 0.9f;
+                    pattSize = 0.9f;
                     break;
 
                 case 6:
-                    num = 1f;
+                    pattSize = 1f;
                     break;
 
                 case 7:
-                    num = 1.1f;
+                    pattSize = 1.1f;
                     break;
 
                 case 8:
-                    num = 1.2f;
+                    pattSize = 1.2f;
                     break;
 
                 case 9:
-                    num = 1.3f;
+                    pattSize = 1.3f;
                     break;
 
                 case 10:
-                    num = 1.4f;
+                    pattSize = 1.4f;
                     break;
 
                 case 11:
-                    num = 1.5f;
+                    pattSize = 1.5f;
                     break;
 
                 case 12:
-                    num = 1.6f;
+                    pattSize = 1.6f;
                     break;
             }
-            return num;
+            return pattSize;
         }
 
         private void DownButton_Click(object sender, System.EventArgs e)

@@ -19,15 +19,15 @@ namespace MaskingTape
         ///  パターン画像から色を変換してpatternImg(メモリ画像)に格納
         ///  textureImgBox等に表示を行う
         /// </summary>
-        /// <param name="namber">パターンリストの番号</param>
-        public void PatternChange(int namber)
+        /// <param name="number">パターンリストの番号</param>
+        public void PatternChange(int number)
         {
             int gray = 0, r, g, b;
             Color color;
             // The source is copied into a new Bitmap so the image list entry is never modified;
             // every pixel of dstimg is overwritten below, so the copy only supplies size and
             // format.
-            Bitmap srcimg = new Bitmap(imagePatList.Images[namber]);
+            Bitmap srcimg = new Bitmap(imagePatList.Images[number]);
             Bitmap dstimg = new Bitmap(srcimg); //描き用のインスタンス
 
             // GetPixel/SetPixel per pixel is slow; the cost grows with pattern width times height
