@@ -1259,7 +1259,7 @@ namespace MaskingTape
             this.lengthNumeric.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.lengthNumeric.Maximum = new decimal(new int[] { 285, 0, 0, 0 });
             this.lengthNumeric.Value = new decimal(new int[] { 30, 0, 0, 0 });
-            this.lengthNumeric.ValueChanged += new System.EventHandler(this.HeightNumeric_ValueChanged);
+            this.lengthNumeric.ValueChanged += new System.EventHandler(this.LengthNumeric_ValueChanged);
             //
             // label12
             //

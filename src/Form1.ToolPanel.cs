@@ -634,7 +634,7 @@ namespace MaskingTape
         }
 
         /// <summary>テープ長（寸法）変更</summary>
-        private void HeightNumeric_ValueChanged(object sender, EventArgs e)
+        private void LengthNumeric_ValueChanged(object sender, EventArgs e)
         {
             // The tape spans X 0 to length and Y from tapeLocationY down by width.
             tapeData.length = (float)lengthNumeric.Value;
