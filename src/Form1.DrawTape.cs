@@ -753,13 +753,12 @@ namespace MaskingTape
             // copied out of the sheet image: workImage is the strip's size and clips the rest.
             DrawImageMm(workG, drawImage, -allRectF.X, -allRectF.Y);
             FRpictureBox.BackgroundImage = workImage;
-            Image tapeImage = (Image)workImage;//テープデータのみを切り取る
-            workPictureBox.Image = tapeImage;
+            workPictureBox.Image = workImage;//テープデータのみを切り取る
             scrollPanel.Size = workPictureBox.Size;//スクロールパネルをワークイメージサイズに合わせる
             #region ただのテクスチャ表示→テープ表示
             // The scale of 0.254 turns the 100 dpi tile from pixels into millimetres (1 px = 0.254
             // mm), so the tile repeats at its true size along the tape rectangle.
-            TextureBrush texture = new TextureBrush(tapeImage, WrapMode.Tile)
+            TextureBrush texture = new TextureBrush(workImage, WrapMode.Tile)
             {
                 Transform = new Matrix((float)0.254, 0, 0, (float)0.254, 0, 0)
             };//テクスチャパターンをふる

@@ -663,8 +663,7 @@ namespace MaskingTape
 
 				// An empty bitmap of the same size is shown, which blanks the previous gradient
 				// preview.
-				Bitmap a = new Bitmap(w, h);
-				this.pictureImgBox.BackgroundImage = a;
+				this.pictureImgBox.BackgroundImage = new Bitmap(w, h);
 
 				// パターン選択で無い場合
 				if (!this.patternCheckBox.Checked)
@@ -718,8 +717,7 @@ namespace MaskingTape
 				this.picGradeColor1Button.Enabled = false;
 				this.picGradeColor2Button.Enabled = false;
 
-				Bitmap c = new Bitmap(w, h);
-				this.pictureImgBox.BackgroundImage = c;
+				this.pictureImgBox.BackgroundImage = new Bitmap(w, h);
 
 				// パターン選択で無い場合
 				if (!this.patternCheckBox.Checked)
@@ -773,8 +771,7 @@ namespace MaskingTape
 				this.picGradeColor1Button.Enabled = false;
 				this.picGradeColor2Button.Enabled = false;
 
-				Bitmap d = new Bitmap(w, h);
-				this.pictureImgBox.BackgroundImage = d;
+				this.pictureImgBox.BackgroundImage = new Bitmap(w, h);
 
 				// パターン選択で無い場合
 				if (!this.patternCheckBox.Checked)
@@ -931,8 +928,7 @@ namespace MaskingTape
 						binWriter.Write(valueData.PicRotate); //  36 イメージの挿入角度
 						binWriter.Write(valueData.PicRatio); //  38 イメージの挿入サイズ
 
-						bool strEnabled = valueData.TstrEnabled;
-						binWriter.Write(strEnabled); //  20 文字データが挿入されているかどうか
+						binWriter.Write(valueData.TstrEnabled); //  20 文字データが挿入されているかどうか
 						// The font is stored as its name, point size and four style flags.
 						// Rebuilding the Font on load depends on all six values keeping this
 						// order.

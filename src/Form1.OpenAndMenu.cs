@@ -289,8 +289,7 @@ namespace MaskingTape
                 {
                     try
                     {
-                        Bitmap bitmap = new Bitmap(allData.PicFileName);
-                        FRpictureBox.Image = bitmap;
+                        FRpictureBox.Image = new Bitmap(allData.PicFileName);
                     }
                     catch (Exception)
                     {
@@ -626,8 +625,7 @@ namespace MaskingTape
         {
             // The bitmap is copied from the displayed image, so the saved file matches what is on
             // screen.
-            Image image = DrawShowBox.Image;
-            Bitmap bitmap = new Bitmap(image);
+            Bitmap bitmap = new Bitmap(DrawShowBox.Image);
             if (picSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 if (picSaveFileDialog.FileName != "")
