@@ -36,7 +36,7 @@ namespace MaskingTape
             Brush underBrush = new SolidBrush(underFaceColorPanel.BackColor);//テープ裏面塗り込みブラシ
             Brush backBrush = new SolidBrush(Color.White);
             LinearGradientMode lineardirection = LinearGradientMode.Horizontal;//グラデーション方向
-            Pen framePen = new Pen(lineColorPanel.BackColor, (float)0.1)
+            Pen framePen = new Pen(lineColorPanel.BackColor, 0.1f)
             {
                 DashStyle = DashStyle.Solid
             };//テープ枠線用ペン
@@ -45,11 +45,11 @@ namespace MaskingTape
 
             Graphics g = CreateGraphics();//アプリのGraphics情報を使用
             g.PageUnit = GraphicsUnit.Millimeter;//作業域は「ミリメータ」で設定
-            g.PageScale = (float)1;//拡大率（等倍）設定
+            g.PageScale = 1f;//拡大率（等倍）設定
             // The display box is the landscape sheet plus a 20 mm margin, turned from millimetres
             // into screen pixels. For example, (297 + 20) * 96 / 25.4 gives 1198 px at 96 dpi.
-            DrawShowBox.Width = (int)((((float)faceA + 20f) * g.DpiX) / (float)25.4);
-            DrawShowBox.Height = (int)((((float)faceB + 20f) * g.DpiY) / (float)25.4);
+            DrawShowBox.Width = (int)(((faceA + 20f) * g.DpiX) / 25.4f);
+            DrawShowBox.Height = (int)(((faceB + 20f) * g.DpiY) / 25.4f);
             GridDraw();
             // The bitmap takes the screen Graphics for its format and is then fixed at 100 dpi. At
             // that resolution one millimetre is 100 / 25.4, about 3.94 px, in every image built
@@ -62,14 +62,14 @@ namespace MaskingTape
             g.Dispose();
             g = Graphics.FromImage(DrawShowBox.Image);//Graphicsオブジェクトはこちら
             g.PageUnit = GraphicsUnit.Millimeter;//作業域は「ミリメータ」で設定
-            g.PageScale = (float)1;//拡大率（等倍）設定
+            g.PageScale = 1f;//拡大率（等倍）設定
             // This is how many strips fit in 200 mm when each strip is followed by a 2 mm gap. For
             // example, a width of 15 gives 200 / 17 = 11.76, which truncates to 11 strips.
             int oneScreenTapeLength = (int)(200f / (tapeData.width + 2));//１画面内のテープ数
             for (int j = 0; j < oneScreenTapeLength; j++)
             {
                 //繰り返し枠線描画部
-                tapeData.tapeLocationY = ((float)tapeData.width + 2) * j;
+                tapeData.tapeLocationY = (tapeData.width + 2) * j;
                 // Each strip is cleared to white and then outlined, so the leftover strips show as
                 // empty frames under the designed one.
                 g.FillRectangle(backBrush, 0, tapeData.tapeLocationY, faceA - 12, tapeData.width);
@@ -110,12 +110,12 @@ namespace MaskingTape
             {
                 // The gradient colours are copied through the shared panels, so the panels show
                 // the colours of the last face that was processed.
-                gradetionColor1Panel.BackColor = Color.FromArgb((int)allData.gradeColor1Panel_R,
-                    (int)allData.gradeColor1Panel_G,
-                    (int)allData.gradeColor1Panel_B);
-                gradetionColor2Panel.BackColor = Color.FromArgb((int)allData.gradeColor2Panel_R,
-                    (int)allData.gradeColor2Panel_G,
-                    (int)allData.gradeColor2Panel_B);
+                gradetionColor1Panel.BackColor = Color.FromArgb(allData.gradeColor1Panel_R,
+                    allData.gradeColor1Panel_G,
+                    allData.gradeColor1Panel_B);
+                gradetionColor2Panel.BackColor = Color.FromArgb(allData.gradeColor2Panel_R,
+                    allData.gradeColor2Panel_G,
+                    allData.gradeColor2Panel_B);
                 switch (allData.gradeDirection)
                 {
                     case 0:
@@ -141,12 +141,12 @@ namespace MaskingTape
             if (tapeData.paintSelect > 0
                 && overData.gradeEnabled)
             {
-                gradetionColor1Panel.BackColor = Color.FromArgb((int)overData.gradeColor1Panel_R,
-                    (int)overData.gradeColor1Panel_G,
-                    (int)overData.gradeColor1Panel_B);
-                gradetionColor2Panel.BackColor = Color.FromArgb((int)overData.gradeColor2Panel_R,
-                    (int)overData.gradeColor2Panel_G,
-                    (int)overData.gradeColor2Panel_B);
+                gradetionColor1Panel.BackColor = Color.FromArgb(overData.gradeColor1Panel_R,
+                    overData.gradeColor1Panel_G,
+                    overData.gradeColor1Panel_B);
+                gradetionColor2Panel.BackColor = Color.FromArgb(overData.gradeColor2Panel_R,
+                    overData.gradeColor2Panel_G,
+                    overData.gradeColor2Panel_B);
                 switch (overData.gradeDirection)
                 {
                     case 0:
@@ -183,12 +183,12 @@ namespace MaskingTape
             if (tapeData.paintSelect > 0
                 && underData.gradeEnabled)
             {
-                gradetionColor1Panel.BackColor = Color.FromArgb((int)underData.gradeColor1Panel_R,
-                    (int)underData.gradeColor1Panel_G,
-                    (int)underData.gradeColor1Panel_B);
-                gradetionColor2Panel.BackColor = Color.FromArgb((int)underData.gradeColor2Panel_R,
-                    (int)underData.gradeColor2Panel_G,
-                    (int)underData.gradeColor2Panel_B);
+                gradetionColor1Panel.BackColor = Color.FromArgb(underData.gradeColor1Panel_R,
+                    underData.gradeColor1Panel_G,
+                    underData.gradeColor1Panel_B);
+                gradetionColor2Panel.BackColor = Color.FromArgb(underData.gradeColor2Panel_R,
+                    underData.gradeColor2Panel_G,
+                    underData.gradeColor2Panel_B);
                 switch (underData.gradeDirection)
                 {
                     case 0:
@@ -245,7 +245,7 @@ namespace MaskingTape
                         // Auto length makes the strip keep the picture's aspect ratio. For
                         // example, a 15 mm width with a 300×100 picture gives 15 * 300 / 100 = 45
                         // mm.
-                        tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Width) / (FRpictureBox.Image.Height));
+                        tapeData.length = (tapeData.width * FRpictureBox.Image.Width / FRpictureBox.Image.Height);
                         tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
@@ -294,7 +294,7 @@ namespace MaskingTape
                     {
                         // With a quarter turn, the picture's height runs along the strip, so
                         // height over width sets the length.
-                        tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Height) / (FRpictureBox.Image.Width));
+                        tapeData.length = (tapeData.width * FRpictureBox.Image.Height / FRpictureBox.Image.Width);
                         tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
@@ -340,7 +340,7 @@ namespace MaskingTape
                 {
                     if (autoCheckBox.Checked)
                     {
-                        tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Height) / (FRpictureBox.Image.Width));
+                        tapeData.length = (tapeData.width * FRpictureBox.Image.Height / FRpictureBox.Image.Width);
                         tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
@@ -382,7 +382,7 @@ namespace MaskingTape
                 {
                     if (autoCheckBox.Checked)
                     {
-                        tapeData.length = ((float)tapeData.width * ((float)FRpictureBox.Image.Width) / (FRpictureBox.Image.Height));
+                        tapeData.length = (tapeData.width * FRpictureBox.Image.Width / FRpictureBox.Image.Height);
                         tapeData.length = LengthInRange(tapeData.length);
                         lengthNumeric.Value = ((decimal)(tapeData.length));
                     }
@@ -430,21 +430,21 @@ namespace MaskingTape
             {
                 if (allData.TstrEnabled)
                 {
-                    Color strBackColor = Color.FromArgb((int)allData.TStrColorPanel_R,
-                        (int)allData.TStrColorPanel_G,
-                        (int)allData.TStrColorPanel_B);
-                    Color strGradeColor1 = Color.FromArgb((int)allData.TStrGradeColor1Panel_R,
-                        (int)allData.TStrGradeColor1Panel_G,
-                        (int)allData.TStrGradeColor1Panel_B);
-                    Color strGradeColor2 = Color.FromArgb((int)allData.TStrGradeColor2Panel_R,
-                        (int)allData.TStrGradeColor2Panel_G,
-                        (int)allData.TStrGradeColor2Panel_B);
-                    Color strFrameColor = Color.FromArgb((int)allData.TStrFrameColorPanel_R,
-                        (int)allData.TStrFrameColorPanel_G,
-                        (int)allData.TStrFrameColorPanel_B);
-                    Color strShadowColor = Color.FromArgb((int)allData.TStrShadowColorPanel_R,
-                        (int)allData.TStrShadowColorPanel_G,
-                        (int)allData.TStrShadowColorPanel_B);
+                    Color strBackColor = Color.FromArgb(allData.TStrColorPanel_R,
+                        allData.TStrColorPanel_G,
+                        allData.TStrColorPanel_B);
+                    Color strGradeColor1 = Color.FromArgb(allData.TStrGradeColor1Panel_R,
+                        allData.TStrGradeColor1Panel_G,
+                        allData.TStrGradeColor1Panel_B);
+                    Color strGradeColor2 = Color.FromArgb(allData.TStrGradeColor2Panel_R,
+                        allData.TStrGradeColor2Panel_G,
+                        allData.TStrGradeColor2Panel_B);
+                    Color strFrameColor = Color.FromArgb(allData.TStrFrameColorPanel_R,
+                        allData.TStrFrameColorPanel_G,
+                        allData.TStrFrameColorPanel_B);
+                    Color strShadowColor = Color.FromArgb(allData.TStrShadowColorPanel_R,
+                        allData.TStrShadowColorPanel_G,
+                        allData.TStrShadowColorPanel_B);
                     Brush fillBrush = new SolidBrush(strBackColor);//標準欄の描画カラー
                     Brush shadowBrush = new SolidBrush(strShadowColor);
                     Brush frameBrush = new SolidBrush(strFrameColor);
@@ -477,14 +477,14 @@ namespace MaskingTape
                         // Eight copies shifted 0.3 mm in each straight and diagonal direction form
                         // an outline about 0.3 mm thick. The fill drawn afterwards covers the
                         // middle.
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y - 0.3f, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X, strPosi.Y + 0.3f, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y + 0.3f, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y - 0.3f, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y - 0.3f, drawFormat);
+                        DrawStringMm(g, allData.TStr, allData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y + 0.3f, drawFormat);
                     }
                     if (allData.TStrGradeEnabled)
                     {
@@ -533,21 +533,21 @@ namespace MaskingTape
                     // An empty string skips the whole text block for this face.
                     if (overData.TStr != "")
                     {
-                        Color strBackColor = Color.FromArgb((int)overData.TStrColorPanel_R,
-                            (int)overData.TStrColorPanel_G,
-                            (int)overData.TStrColorPanel_B);
-                        Color strGradeColor1 = Color.FromArgb((int)overData.TStrGradeColor1Panel_R,
-                            (int)overData.TStrGradeColor1Panel_G,
-                            (int)overData.TStrGradeColor1Panel_B);
-                        Color strGradeColor2 = Color.FromArgb((int)overData.TStrGradeColor2Panel_R,
-                            (int)overData.TStrGradeColor2Panel_G,
-                            (int)overData.TStrGradeColor2Panel_B);
-                        Color strFrameColor = Color.FromArgb((int)overData.TStrFrameColorPanel_R,
-                            (int)overData.TStrFrameColorPanel_G,
-                            (int)overData.TStrFrameColorPanel_B);
-                        Color strShadowColor = Color.FromArgb((int)overData.TStrShadowColorPanel_R,
-                            (int)overData.TStrShadowColorPanel_G,
-                            (int)overData.TStrShadowColorPanel_B);
+                        Color strBackColor = Color.FromArgb(overData.TStrColorPanel_R,
+                            overData.TStrColorPanel_G,
+                            overData.TStrColorPanel_B);
+                        Color strGradeColor1 = Color.FromArgb(overData.TStrGradeColor1Panel_R,
+                            overData.TStrGradeColor1Panel_G,
+                            overData.TStrGradeColor1Panel_B);
+                        Color strGradeColor2 = Color.FromArgb(overData.TStrGradeColor2Panel_R,
+                            overData.TStrGradeColor2Panel_G,
+                            overData.TStrGradeColor2Panel_B);
+                        Color strFrameColor = Color.FromArgb(overData.TStrFrameColorPanel_R,
+                            overData.TStrFrameColorPanel_G,
+                            overData.TStrFrameColorPanel_B);
+                        Color strShadowColor = Color.FromArgb(overData.TStrShadowColorPanel_R,
+                            overData.TStrShadowColorPanel_G,
+                            overData.TStrShadowColorPanel_B);
                         Brush fillBrush = new SolidBrush(strBackColor);//標準欄の描画カラー
                         Brush shadowBrush = new SolidBrush(strShadowColor);
                         Brush frameBrush = new SolidBrush(strFrameColor);
@@ -568,14 +568,14 @@ namespace MaskingTape
                         }
                         if (overData.TStrFrameEnabled)//文字枠部
                         {
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y - 0.3f, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X, strPosi.Y + 0.3f, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y + 0.3f, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y - 0.3f, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y - 0.3f, drawFormat);
+                            DrawStringMm(g, overData.TStr, overData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y + 0.3f, drawFormat);
                         }
                         if (overData.TStrGradeEnabled)
                         {
@@ -618,21 +618,21 @@ namespace MaskingTape
                     {
                         // RectSet(0) is called again before the under text is drawn.
                         RectSet(0);
-                        Color strBackColor = Color.FromArgb((int)underData.TStrColorPanel_R,
-                            (int)underData.TStrColorPanel_G,
-                            (int)underData.TStrColorPanel_B);
-                        Color strGradeColor1 = Color.FromArgb((int)underData.TStrGradeColor1Panel_R,
-                            (int)underData.TStrGradeColor1Panel_G,
-                            (int)underData.TStrGradeColor1Panel_B);
-                        Color strGradeColor2 = Color.FromArgb((int)underData.TStrGradeColor2Panel_R,
-                            (int)underData.TStrGradeColor2Panel_G,
-                            (int)underData.TStrGradeColor2Panel_B);
-                        Color strFrameColor = Color.FromArgb((int)underData.TStrFrameColorPanel_R,
-                            (int)underData.TStrFrameColorPanel_G,
-                            (int)underData.TStrFrameColorPanel_B);
-                        Color strShadowColor = Color.FromArgb((int)underData.TStrShadowColorPanel_R,
-                            (int)underData.TStrShadowColorPanel_G,
-                            (int)underData.TStrShadowColorPanel_B);
+                        Color strBackColor = Color.FromArgb(underData.TStrColorPanel_R,
+                            underData.TStrColorPanel_G,
+                            underData.TStrColorPanel_B);
+                        Color strGradeColor1 = Color.FromArgb(underData.TStrGradeColor1Panel_R,
+                            underData.TStrGradeColor1Panel_G,
+                            underData.TStrGradeColor1Panel_B);
+                        Color strGradeColor2 = Color.FromArgb(underData.TStrGradeColor2Panel_R,
+                            underData.TStrGradeColor2Panel_G,
+                            underData.TStrGradeColor2Panel_B);
+                        Color strFrameColor = Color.FromArgb(underData.TStrFrameColorPanel_R,
+                            underData.TStrFrameColorPanel_G,
+                            underData.TStrFrameColorPanel_B);
+                        Color strShadowColor = Color.FromArgb(underData.TStrShadowColorPanel_R,
+                            underData.TStrShadowColorPanel_G,
+                            underData.TStrShadowColorPanel_B);
                         Brush fillBrush = new SolidBrush(strBackColor);//標準欄の描画カラー
                         Brush shadowBrush = new SolidBrush(strShadowColor);
                         Brush frameBrush = new SolidBrush(strFrameColor);
@@ -653,14 +653,14 @@ namespace MaskingTape
                         }
                         if (underData.TStrFrameEnabled)//文字枠部
                         {
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y - (float)0.3, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y + (float)0.3, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y + (float)0.3, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + (float)0.3, strPosi.Y - (float)0.3, drawFormat);
-                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - (float)0.3, strPosi.Y + (float)0.3, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y - 0.3f, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X, strPosi.Y + 0.3f, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y + 0.3f, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y - 0.3f, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X + 0.3f, strPosi.Y - 0.3f, drawFormat);
+                            DrawStringMm(g, underData.TStr, underData.TStrFont, frameBrush, strPosi.X - 0.3f, strPosi.Y + 0.3f, drawFormat);
                         }
                         if (underData.TStrGradeEnabled)
                         {
@@ -744,11 +744,11 @@ namespace MaskingTape
             }
             // The tape image is the strip alone at 100 dpi. For example, a 45×15 mm strip gives
             // 177×59 px.
-            Bitmap workImage = new Bitmap((int)(tapeData.length * 100 / (float)25.4), (int)(tapeData.width * 100 / (float)25.4));
+            Bitmap workImage = new Bitmap((int)(tapeData.length * 100 / 25.4f), (int)(tapeData.width * 100 / 25.4f));
             workImage.SetResolution(100F, 100F);
             Graphics workG = Graphics.FromImage(workImage);
             workG.PageUnit = GraphicsUnit.Millimeter;
-            workG.PageScale = (float)1;
+            workG.PageScale = 1f;
             // The source rectangle allRectF is in millimetres, so only the designed strip is
             // copied out of the sheet image: workImage is the strip's size and clips the rest.
             DrawImageMm(workG, drawImage, -allRectF.X, -allRectF.Y);
@@ -760,7 +760,7 @@ namespace MaskingTape
             // mm), so the tile repeats at its true size along the tape rectangle.
             TextureBrush texture = new TextureBrush(workImage, WrapMode.Tile)
             {
-                Transform = new Matrix((float)0.254, 0, 0, (float)0.254, 0, 0)
+                Transform = new Matrix(0.254f, 0, 0, 0.254f, 0, 0)
             };//テクスチャパターンをふる
             // Filling tapeRectF with the tile shows the design repeated along the strip.
             FillRectangleMm(g, texture, tapeRectF);
@@ -770,20 +770,20 @@ namespace MaskingTape
             RectangleF toneUpper = new RectangleF(0, tapeData.tapeLocationY, 285, tapeData.width / 2);
             RectangleF toneUnder = new RectangleF(0, tapeData.tapeLocationY + tapeData.width / 2, 285, tapeData.width / 2);
             RectangleF toneUpperThird = new RectangleF(0, tapeData.tapeLocationY, 285, tapeData.width / 3);
-            RectangleF toneUnderThird = new RectangleF(0, tapeData.tapeLocationY + tapeData.width / 3, 285, (float)tapeData.width * 2 / 3);
-            RectangleF toneUpperThirds = new RectangleF(0, tapeData.tapeLocationY, 285, (float)tapeData.width * 2 / 3);
-            RectangleF toneUnderThirds = new RectangleF(0, tapeData.tapeLocationY + (float)tapeData.width * 2 / 3, 285, tapeData.width / 3);
+            RectangleF toneUnderThird = new RectangleF(0, tapeData.tapeLocationY + tapeData.width / 3, 285, tapeData.width * 2 / 3);
+            RectangleF toneUpperThirds = new RectangleF(0, tapeData.tapeLocationY, 285, tapeData.width * 2 / 3);
+            RectangleF toneUnderThirds = new RectangleF(0, tapeData.tapeLocationY + tapeData.width * 2 / 3, 285, tapeData.width / 3);
             // Patterns are drawn after the tape image is copied out, so they appear on the sheet
             // and the images taken from drawImage below, but not in workImage.
             if (tapeData.paintSelect == 0
                 && allData.patternEnabled)
             {
-                patternColor1Panel.BackColor = Color.FromArgb((int)allData.patternColor1Panel_R,
-                    (int)allData.patternColor1Panel_G,
-                    (int)allData.patternColor1Panel_B);
-                patternColor2Panel.BackColor = Color.FromArgb((int)allData.patternColor2Panel_R,
-                    (int)allData.patternColor2Panel_G,
-                    (int)allData.patternColor2Panel_B);
+                patternColor1Panel.BackColor = Color.FromArgb(allData.patternColor1Panel_R,
+                    allData.patternColor1Panel_G,
+                    allData.patternColor1Panel_B);
+                patternColor2Panel.BackColor = Color.FromArgb(allData.patternColor2Panel_R,
+                    allData.patternColor2Panel_G,
+                    allData.patternColor2Panel_B);
                 // ObjectFromAllData runs before the brush is built from textureImgBox.Image.
                 ObjectFromAllData();
                 // The pattern tile is scaled by pattSize and then rotated by pattRotate degrees.
@@ -803,12 +803,12 @@ namespace MaskingTape
             if (tapeData.paintSelect > 0
                 && overData.patternEnabled)
             {
-                patternColor1Panel.BackColor = Color.FromArgb((int)overData.patternColor1Panel_R,
-                    (int)overData.patternColor1Panel_G,
-                    (int)overData.patternColor1Panel_B);
-                patternColor2Panel.BackColor = Color.FromArgb((int)overData.patternColor2Panel_R,
-                    (int)overData.patternColor2Panel_G,
-                    (int)overData.patternColor2Panel_B);
+                patternColor1Panel.BackColor = Color.FromArgb(overData.patternColor1Panel_R,
+                    overData.patternColor1Panel_G,
+                    overData.patternColor1Panel_B);
+                patternColor2Panel.BackColor = Color.FromArgb(overData.patternColor2Panel_R,
+                    overData.patternColor2Panel_G,
+                    overData.patternColor2Panel_B);
                 ObjectFromOverData();
                 TextureBrush transTexture = new TextureBrush(textureImgBox.Image, WrapMode.Tile)
                 {
@@ -832,12 +832,12 @@ namespace MaskingTape
             if (tapeData.paintSelect > 0
                 && underData.patternEnabled)
             {
-                patternColor1Panel.BackColor = Color.FromArgb((int)underData.patternColor1Panel_R,
-                    (int)underData.patternColor1Panel_G,
-                    (int)underData.patternColor1Panel_B);
-                patternColor2Panel.BackColor = Color.FromArgb((int)underData.patternColor2Panel_R,
-                    (int)underData.patternColor2Panel_G,
-                    (int)underData.patternColor2Panel_B);
+                patternColor1Panel.BackColor = Color.FromArgb(underData.patternColor1Panel_R,
+                    underData.patternColor1Panel_G,
+                    underData.patternColor1Panel_B);
+                patternColor2Panel.BackColor = Color.FromArgb(underData.patternColor2Panel_R,
+                    underData.patternColor2Panel_G,
+                    underData.patternColor2Panel_B);
                 ObjectFromUnderData();
                 // The under band takes its tile from PattPictureBox.BackgroundImage, while the
                 // other faces take theirs from textureImgBox.Image.
@@ -863,15 +863,15 @@ namespace MaskingTape
             FRpictureBox.BackgroundImage = workImage;
             // The transfer image has a fixed width of 1122 px, which is 297 mm at 100 dpi, and the
             // strip's height at 100 dpi.
-            Bitmap transferImage = new Bitmap(1122, (int)(tapeData.width * 100 / (float)25.4));//溶融転写用 W297*100/25.4=1122
+            Bitmap transferImage = new Bitmap(1122, (int)(tapeData.width * 100 / 25.4f));//溶融転写用 W297*100/25.4=1122
             // drawRImage gets no SetResolution call, unlike the other bitmaps here.
-            Bitmap drawRImage = new Bitmap((int)(tapeData.length * 100 / (float)25.4), (int)(tapeData.width * 100 / (float)25.4));
+            Bitmap drawRImage = new Bitmap((int)(tapeData.length * 100 / 25.4f), (int)(tapeData.width * 100 / 25.4f));
             transferImage.SetResolution(100F, 100F);
 
             Graphics tapeG = Graphics.FromImage(transferImage);//以降 テープ作る！
             Graphics rotateG = Graphics.FromImage(drawRImage);//書き込み用再生成
             tapeG.PageUnit = GraphicsUnit.Millimeter;
-            tapeG.PageScale = (float)1;//拡大率（等倍）設定
+            tapeG.PageScale = 1f;//拡大率（等倍）設定
             // Copying allRectF in millimetres places only the designed strip, patterns included,
             // at the left of the transfer image.
             DrawImageMm(tapeG, drawImage, -allRectF.X, -allRectF.Y);
@@ -887,7 +887,7 @@ namespace MaskingTape
             printBitmap.SetResolution(100F, 100F);
             Graphics printGraphics = Graphics.FromImage(printBitmap);//印刷ペイントグラフィック作成
             printGraphics.PageUnit = GraphicsUnit.Millimeter;//作業域は「ミリメータ」で設定
-            printGraphics.PageScale = (float)1;//拡大率（等倍）設定
+            printGraphics.PageScale = 1f;//拡大率（等倍）設定
             // The print image is the sheet shifted by printX and printY, which are in millimetres
             // under this page unit, on a new bitmap with a transparent background.
             DrawImageMm(printGraphics, drawImage, printX, printY);
