@@ -794,9 +794,9 @@ namespace MaskingTape
 			// 3.94 px. All mm coordinates below depend on this resolution.
 			tempBmp.SetResolution(100, 100);
 
-			Graphics gg = Graphics.FromImage(tempBmp);
-			gg.PageUnit = GraphicsUnit.Millimeter;
-			gg.PageScale = 1;
+			Graphics tempG = Graphics.FromImage(tempBmp);
+			tempG.PageUnit = GraphicsUnit.Millimeter;
+			tempG.PageScale = 1;
 
 			// テープ幅の縦長さ取得
 			float tapeWidth = this.tapeData.width;
@@ -811,16 +811,16 @@ namespace MaskingTape
 			DrawImageMm(g, tempBmp, -this.tapeRect.X, -this.tapeRect.Y);
 
 			// 200ミリ間に、何本テープ出来るかを決める
-			int y = (int)(200 / (tapeWidth + 2));
+			int tapeCount = (int)(200 / (tapeWidth + 2));
 
 			// 200mmを複数本描画
-			for (int i = 0; i < y; i++)
+			for (int i = 0; i < tapeCount; i++)
 			{
 				// 余白2mm開く
 				this.tapeData.tapeLocationY = (tapeWidth + 2) * i;
 
 				// テープ描画
-				DrawImageMm(gg, singleBmp, 0, this.tapeData.tapeLocationY);
+				DrawImageMm(tempG, singleBmp, 0, this.tapeData.tapeLocationY);
 			}
 			// 設計中のテープは用紙の先頭(Y = 0)に戻す
 			this.tapeData.tapeLocationY = 0;
@@ -829,18 +829,18 @@ namespace MaskingTape
 			Bitmap printBmp = new Bitmap(tempBmp.Width, tempBmp.Height);
 			printBmp.SetResolution(100, 100);
 
-			Graphics hh = Graphics.FromImage(printBmp);
-			hh.PageUnit = GraphicsUnit.Millimeter;
-			hh.PageScale = 1;
+			Graphics printGraphics = Graphics.FromImage(printBmp);
+			printGraphics.PageUnit = GraphicsUnit.Millimeter;
+			printGraphics.PageScale = 1;
 			// The finished sheet is drawn at the print offset, so the preview shows the same
 			// placement that printX and printY give.
-			DrawImageMm(hh, tempBmp, this.printX, this.printY);
+			DrawImageMm(printGraphics, tempBmp, this.printX, this.printY);
 			this.DrawShowBox.Image = printBmp;
 
 			// リソースの解放
-			hh.Dispose();
+			printGraphics.Dispose();
 			g.Dispose();
-			gg.Dispose();
+			tempG.Dispose();
 			singleBmp.Dispose();
 			tempBmp.Dispose();
 		}
